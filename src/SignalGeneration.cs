@@ -313,9 +313,8 @@ namespace fIRe {
                 // and so on.
                 int channelToUpdate = 1 + (int)(Math.Floor(Math.Log(1.0 - pr) / -Math.Log(1.0 - probability)));
 
-                // 1 - channelToUpdate is 0 or negative, never at or above channels, so the wrap
-                // below is never taken and a negative result would index outside the row.
-                channelToUpdate = 1 - channelToUpdate;
+                // The draw is 1-based; a draw past the last channel wraps to channel 0.
+                channelToUpdate = channelToUpdate - 1;
                 if (channelToUpdate >= channels) {
                     channelToUpdate = 0;
                 }
