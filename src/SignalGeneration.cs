@@ -313,8 +313,9 @@ namespace fIRe {
                 // and so on.
                 int channelToUpdate = 1 + (int)(Math.Floor(Math.Log(1.0 - pr) / -Math.Log(1.0 - probability)));
 
-                // The draw is 1-based; a draw past the last channel wraps to channel 0.
-                channelToUpdate = channelToUpdate - 1;
+                // The log of (1 - pr) is negative, so the draw is 0, -1, -2, ... and 1 - draw
+                // gives channel 1, 2, 3, ...; a channel past the last one wraps to channel 0.
+                channelToUpdate = 1 - channelToUpdate;
                 if (channelToUpdate >= channels) {
                     channelToUpdate = 0;
                 }

@@ -1,0 +1,89 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace fIRe.Tests
+{
+    public class WaveTests
+    {
+        internal static Wave.Waveform sine(int length, int sampleRate, double frequency, int channels = 1)
+        {
+            var waveform = new Wave.Waveform();
+            waveform.header.sampleRate = sampleRate;
+            waveform.audioLength = length;
+            waveform.filename = "sine.wav";
+            for (int c = 0; c < channels; c++)
+            {
+                var samples = new double[length];
+                for (int i = 0; i < length; i++)
+                {
+                    samples[i] = 0.5 * Math.Sin(2 * Math.PI * frequency * i / sampleRate + c);
+                }
+                waveform.channels.Add(samples);
+            }
+            return waveform;
+        }
+
+        internal static string tempFile(string name)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "fIRe-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return Path.Combine(dir, name);
+        }
+
+        [Theory]
+        [InlineData(Wave.PCMFormat.PCM_8, 1.0 / 64)]
+        [InlineData(Wave.PCMFormat.PCM_16, 1.0 / 16384)]
+        [InlineData(Wave.PCMFormat.PCM_24, 1.0 / 4194304)]
+        [InlineData(Wave.PCMFormat.PCM_32, 1e-8)]
+        public void WavRoundTripKeepsSamplesRateAndChannels(Wave.PCMFormat format, double tolerance)
+        {
+            var original = sine(300, 44100, 1000, 2);
+            string file = tempFile("x.wav");
+
+            Assert.True(Wave.saveToWavFile(file, original, format));
+            Assert.True(Wave.loadFromFile(file, out var loaded));
+
+            Assert.Equal(44100, loaded.header.sampleRate);
+            Assert.Equal(2, loaded.channels.Count);
+            Assert.Equal(300, loaded.audioLength);
+            for (int c = 0; c < 2; c++)
+            {
+                for (int i = 0; i < 300; i++)
+                {
+                    Assert.InRange(loaded.channels[c][i] - original.channels[c][i], -tolerance, tolerance);
+                }
+            }
+        }
+
+        [Fact]
+        public void TextRoundTripKeepsSamplesAndRate()
+        {
+            var original = sine(50, 8000, 440);
+            string file = tempFile("x.txt");
+
+            Assert.True(Wave.saveToTextFile(file, original));
+            Assert.True(Wave.loadFromFile(file, out var loaded));
+
+            Assert.Equal(8000, loaded.header.sampleRate);
+            Assert.Equal(50, loaded.audioLength);
+            for (int i = 0; i < 50; i++)
+            {
+                Assert.Equal(original.channels[0][i], loaded.channels[0][i], 12);
+            }
+        }
+
+        [Fact]
+        public void FilesThatAreNeitherWavNorSampleTextAreRejected()
+        {
+            string notRiff = tempFile("a.wav");
+            File.WriteAllText(notRiff, "RIFX this is not a wave file at all, only some text");
+            string oneLine = tempFile("b.txt");
+            File.WriteAllText(oneLine, "48000");
+
+            Assert.False(Wave.loadFromFile(notRiff, out _));
+            Assert.False(Wave.loadFromFile(oneLine, out _));
+            Assert.False(Wave.loadFromFile(tempFile("missing.wav"), out _));
+        }
+    }
+}
