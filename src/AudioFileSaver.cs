@@ -101,7 +101,7 @@ namespace fIRe
 
         public static string filenameWithoutPath(string filename)
         {
-            string[] pathSplit = filename.Split('\\');
+            string[] pathSplit = filename.Split('\\', '/');
             return pathSplit[pathSplit.Length - 1];
         }
 
@@ -109,9 +109,9 @@ namespace fIRe
         {
             try
             {
-                // Without a backslash, LastIndexOf gives -1 and Substring throws, so null is
+                // Without a separator, LastIndexOfAny gives -1 and Substring throws, so null is
                 // returned.
-                return filename.Substring(0, filename.LastIndexOf('\\'));
+                return filename.Substring(0, filename.LastIndexOfAny(new char[] { '\\', '/' }));
             }
             catch
             {
@@ -155,7 +155,7 @@ namespace fIRe
                 //Extracting filename from original filepath
                 string filenameWithoutPath;
                 string outputFilepath;
-                string[] splitByFileSeparatorString = audio.filename.Split('\\');
+                string[] splitByFileSeparatorString = audio.filename.Split('\\', '/');
                 filenameWithoutPath = splitByFileSeparatorString[splitByFileSeparatorString.Length - 1];
                 outputFilepath = "";
 
@@ -165,7 +165,7 @@ namespace fIRe
                         {
                             // Only the file name of the source is kept, so inputs sharing a name
                             // in different folders overwrite each other in saveFilePath.
-                            outputFilepath = saveFilePath + @"\" + fixFilenameExtension(filenameWithoutPath, ".wav");
+                            outputFilepath = saveFilePath + System.IO.Path.DirectorySeparatorChar + fixFilenameExtension(filenameWithoutPath, ".wav");
                             if (Wave.saveToWavFile(outputFilepath, tempAudio, pcmFormat, true, false) == false)
                             {
                                 // A failure returns at once: files already written stay, and
@@ -176,7 +176,7 @@ namespace fIRe
                         }
                     case AudioFileType.Text:
                         {
-                            outputFilepath = saveFilePath + @"\" + fixFilenameExtension(filenameWithoutPath, ".txt");
+                            outputFilepath = saveFilePath + System.IO.Path.DirectorySeparatorChar + fixFilenameExtension(filenameWithoutPath, ".txt");
                             if (Wave.saveToTextFile(outputFilepath, tempAudio) == false)
                             {
                                 return AudioProcesorBlockResponseCode.FailedToSaveFile;
