@@ -76,8 +76,8 @@ namespace fIRe
         }
         private static AudioHardware.TTestToneCallbackData _testToneCallbackData = new AudioHardware.TTestToneCallbackData();
         static nint _callbackDataPointer = IntPtr.Zero;
-        static nint _streamPointer = new nint(0);
-        static nint _playbackStreamPointer = new nint(0);
+        static nint _streamPointer = new IntPtr(0);
+        static nint _playbackStreamPointer = new IntPtr(0);
         static nint _playbackCallbackDataPointer = IntPtr.Zero;
 
         static public volatile PaStreamFinishedCallbackDelegate _playbackStreamFinishedDelegate;

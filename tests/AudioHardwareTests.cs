@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using System.Threading;
+using Xunit;
+namespace fIRe.Tests
+{
+    // Runs on the loopback stand-in (stubs/loopback-audio.sh, PULSE_SERVER set), where what is
+    // played comes back on the input; the tests share the device, so they never run in parallel.
+    [Collection("AudioHardware")]
+    public class AudioHardwareTests
+    {
+        const double Rate = 48000;
+
+        // The device the Recorder preselects: one with inputs that is the default output.
+        static AudioHardwareDevice Device()
+            => AudioHardware.GetAllAudioDevices().First(d => d.IsDefaultOutputDevice && d.InputChannelsCount > 0);
+
+        static TAudioSignal[] OnFirstOutput(double[] samples, double sampleRate)
+            => new[] { new TAudioSignal { channelNumber = 0, samples = samples, sampleRate = sampleRate } };
+
+        [Fact]
+        public void ListsADeviceWithInputsOutputsAndSampleRates()
+        {
+            Assert.Contains(AudioHardware.GetAllAudioDevices(), d => d.InputChannelsCount > 0 && d.OutputChannelsCount > 0 && d.ValidSampleRates.Contains(Rate));
+        }
+
+        [Fact]
+        public void PlayAndRecordGivesTheSignalBack()
+        {
+            var device = Device();
+            // Pre-roll, signal and post-roll, as the Recorder composes them.
+            double[] mls = SignalGeneration.generateMLS(8192, 0.5);
+            var composed = new double[4800 + mls.Length + 24000];
+            Array.Copy(mls, 0, composed, 4800, mls.Length);
+            var finished = new ManualResetEventSlim();
+
+            Assert.True(AudioHardware.PlayAndRecord(device, device, OnFirstOutput(composed, Rate), new[] { 0 }, () => finished.Set()));
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
+            Assert.True(AudioHardware.getRecordings(out TAudioSignal[] recordings));
+
+            Calculations.convolveAudios(recordings.Single().samples, composed, out double[] response, true);
+            double top = response.Max(Math.Abs);
+            int peak = Array.FindIndex(response, v => Math.Abs(v) == top);
+            Assert.InRange(peak, (int)(device.MinOutputLatency * Rate), 24000);
+            Assert.True(response.Where((v, i) => i != peak).Max(Math.Abs) < 0.1 * top);
+        }
+
+        [Fact]
+        public void RefusesAMissingSampleRateAndASecondRunWhileOneRuns()
+        {
+            var device = Device();
+            Assert.False(AudioHardware.PlayAndRecord(device, device, OnFirstOutput(new double[11025], 11025)));
+
+            var finished = new ManualResetEventSlim();
+            Assert.True(AudioHardware.PlayAndRecord(device, device, OnFirstOutput(new double[12000], Rate), null, () => finished.Set()));
+            Assert.False(AudioHardware.PlayAndRecord(device, device, OnFirstOutput(new double[12000], Rate)));
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
+        }
+    }
+}
