@@ -541,11 +541,10 @@ namespace fIRe
             PaStreamCallbackFlags statusFlags,
             nint userData)
         {
-            // Each skipped call drops one whole callback buffer, not one sample, and outputs
-            // nothing.
+            // Each skipped call counts down by its frames and outputs nothing.
             if (_skipInitialSamplesCounter > 0)
             {
-                _skipInitialSamplesCounter--;
+                _skipInitialSamplesCounter -= (int)frameCount;
                 return PaStreamCallbackResult.paContinue;
             }
 

@@ -46,6 +46,20 @@ namespace fIRe.Tests
         }
 
         [Fact]
+        public void BlankingSkipsItsSamplesBeforePlaying()
+        {
+            var device = Device();
+            var finished = new ManualResetEventSlim();
+            var started = DateTime.Now;
+
+            // One second of blanking, as the Recorder's default blanking time asks for.
+            Assert.True(AudioHardware.PlayAndRecord(device, device, OnFirstOutput(new double[12000], Rate), null, () => finished.Set(), (int)Rate));
+
+            Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
+            Assert.InRange((DateTime.Now - started).TotalSeconds, 1.0, 5.0);
+        }
+
+        [Fact]
         public void RefusesAMissingSampleRateAndASecondRunWhileOneRuns()
         {
             var device = Device();
