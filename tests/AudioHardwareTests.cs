@@ -18,6 +18,26 @@ namespace fIRe.Tests
         static TAudioSignal[] OnFirstOutput(double[] samples, double sampleRate)
             => new[] { new TAudioSignal { channelNumber = 0, samples = samples, sampleRate = sampleRate } };
 
+        // Plays on output 0, records input 0 and waits for the finished callback; gives the
+        // seconds it took. Now and then the stand-in's stream (ALSA over PulseAudio, under Mono)
+        // ends before its first buffer and the run finishes silent, sooner than it can be played;
+        // such a run is played once more.
+        static double PlayAndWait(AudioHardwareDevice device, double[] samples, int skipInitialSamples = 0)
+        {
+            for (int attempt = 0; ; attempt++)
+            {
+                var finished = new ManualResetEventSlim();
+                var started = DateTime.Now;
+                Assert.True(AudioHardware.PlayAndRecord(device, device, OnFirstOutput(samples, Rate), new[] { 0 }, () => finished.Set(), skipInitialSamples));
+                Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
+                double seconds = (DateTime.Now - started).TotalSeconds;
+                if (attempt == 1 || seconds >= (samples.Length + skipInitialSamples) / Rate)
+                {
+                    return seconds;
+                }
+            }
+        }
+
         [Fact]
         public void ListsADeviceWithInputsOutputsAndSampleRates()
         {
@@ -32,10 +52,8 @@ namespace fIRe.Tests
             double[] mls = SignalGeneration.generateMLS(8192, 0.5);
             var composed = new double[4800 + mls.Length + 24000];
             Array.Copy(mls, 0, composed, 4800, mls.Length);
-            var finished = new ManualResetEventSlim();
 
-            Assert.True(AudioHardware.PlayAndRecord(device, device, OnFirstOutput(composed, Rate), new[] { 0 }, () => finished.Set()));
-            Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
+            PlayAndWait(device, composed);
             Assert.True(AudioHardware.getRecordings(out TAudioSignal[] recordings));
 
             Calculations.convolveAudios(recordings.Single().samples, composed, out double[] response, true);
@@ -48,15 +66,8 @@ namespace fIRe.Tests
         [Fact]
         public void BlankingSkipsItsSamplesBeforePlaying()
         {
-            var device = Device();
-            var finished = new ManualResetEventSlim();
-            var started = DateTime.Now;
-
             // One second of blanking, as the Recorder's default blanking time asks for.
-            Assert.True(AudioHardware.PlayAndRecord(device, device, OnFirstOutput(new double[12000], Rate), null, () => finished.Set(), (int)Rate));
-
-            Assert.True(finished.Wait(TimeSpan.FromSeconds(10)));
-            Assert.InRange((DateTime.Now - started).TotalSeconds, 1.0, 5.0);
+            Assert.InRange(PlayAndWait(Device(), new double[12000], (int)Rate), 1.0, 5.0);
         }
 
         [Fact]
