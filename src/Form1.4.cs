@@ -364,9 +364,8 @@ namespace fIRe
 						Calculations.convolveAudios(tas.samples, excitationSignalToBeUsedForSpectrumCalc, out tas.samples, true);
 					}
 
-					// This holds the sample count of the current take, not seconds; it is
-					// overwritten for every channel, so the last channel processed wins.
-					lastRecordingsLength_inSeconds = tas.samples.Length;
+					// This is overwritten for every channel, so the last channel processed wins.
+					lastRecordingsLength_inSeconds = tas.samples.Length / tas.sampleRate;
 
 					// If trimStart plus trimEnd would cover the whole take, both are reset to zero
 					// rather than producing an empty or inverted range. The handler is detached

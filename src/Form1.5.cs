@@ -114,7 +114,7 @@ namespace fIRe
                                                             currentInterfaceSampleRate,
                                                             (radioButton_sweepLinear.Checked == true) ? SignalGeneration.SweepStyle.Linear :
                                                              radioButton_sweepLog.Checked == true ? SignalGeneration.SweepStyle.Logarithmic :
-                                                             SignalGeneration.SweepStyle.Exponential);
+                                                             SignalGeneration.SweepStyle.Pink);
             }
             else if (radioButton_excitationSignal_randomNoise.Checked)
             {
@@ -322,7 +322,7 @@ namespace fIRe
                                                       selectedDeviceOut,
                                                       playbackSignals,
                                                       recChannels,
-                                                      this.audioTaskFinished,
+                                                      audioTaskFinished,
                                                       (int)(blankingTime * playbackSignals[0].sampleRate));
 
             if (result == false)

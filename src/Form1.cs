@@ -15,6 +15,15 @@ namespace fIRe {
         private float thickTraceSize = 2.0f;
         private float thinTraceSize = 1.5f;
 
+        /////  BIQUAD FILTER PAGE RANGES
+
+        private const double biquadFilter_minFrequency = 20.0;
+        private const double biquadFilter_maxFrequency = 20000.0;
+        // The gain sliders span 120 dB above this.
+        private const double biquadFilter_minGain = -60.0;
+        private const double biquadFilter_minQ = 0.1;
+        private const double biquadFilter_maxQ = 100.0;
+
         /////  PROCESSOR VARIABLES
 
         private List<Wave.Waveform> inputAudios = new List<Wave.Waveform>();
@@ -48,6 +57,35 @@ namespace fIRe {
         private double recorderWaveformAxisLast_xMax = double.NegativeInfinity;
         private double recorderWaveformAxisLast_yMin = double.NegativeInfinity;
         private double recorderWaveformAxisLast_yMax = double.NegativeInfinity;
+
+        private enum DeconvolutionSource { None, InputChannel, ComposedSignal, TestSignal };
+        private enum SaveFileFormat { Text, Python, Wav8Bit, Wav16Bit, Wav24Bit, Wav32Bit };
+
+        private double[] testSignal;
+        private double[] composedSignal;
+        private TAudioSignal[] playbackSignals;
+        private Wave.Waveform externalTestSignalFile;
+        private TAudioSignal[] newRecordings;
+        private DeconvolutionSource lastRecordingDeconvolutionSource = DeconvolutionSource.None;
+        private int lastRecordingDeconvolutionSourceChannel;
+        private double lastRecordingsLength_inSeconds;
+        private System.Drawing.Graphics recordingSpectrumPanelGraphics;
+        private System.Drawing.Graphics recordingWaveformPanelGraphics;
+        private double progressBarTimeCounterSeconds;
+        private double progressBarTotalTimeSeconds;
+        private bool runRecorderAgainWhenItsDone;
+
+        // audioTaskFinished is called back from the audio thread, so what it touches is static.
+        private static int recordingsAverageCounter = 0;
+        private static int amountOfAveragesPerRecording = 1;
+        private static bool shouldProcessRecordingsAndUpdatePlots = false;
+        private static bool shouldRecordAgainForMoreAverages = false;
+
+        /////  WAIT WINDOW
+
+        private bool workInProgress = false;
+        private WaitWindow waitWindow = new WaitWindow();
+        private bool _showWaitWindow = false;
 
 
         /////  MAIN WINDOW METHODS

@@ -274,6 +274,10 @@ namespace fIRe
         /// </summary>
         public void drawFrameAndGrid(int canvasWidth, int canvasHeight, Graphics graphics, string xLabel, string yLabel, string title, bool showLogo = false)
         {
+            // Under Mono a panel can still be 0 x 0 while the form is built; two pixels each way
+            // keep the bitmap valid and the grid loops below finite.
+            canvasWidth = Math.Max(canvasWidth, 2);
+            canvasHeight = Math.Max(canvasHeight, 2);
             // Everything is drawn to an offscreen bitmap first, then copied to the target graphics
             // in one call.
             Bitmap bitmap = new Bitmap(canvasWidth, canvasHeight);
@@ -1056,6 +1060,8 @@ namespace fIRe
         // Method to actually draw the Bode plot given data and canvas size
         public Bitmap drawCurves(int verticalOffset, int canvasWidth, int canvasHeight, List<double[]> xValues = null, List<double[]> yValues = null, bool clearPlot = true, string xLabel = "", string yLabel = "", string title = "", float curveThickness = 1.5f, bool antiAlias = true, bool showLogo = true, Graphics graphics = null, bool useSplineInterpolation = true, bool autoScale = false, List<Color> colors = null)
         {
+            canvasWidth = Math.Max(canvasWidth, 2);
+            canvasHeight = Math.Max(canvasHeight, 2);
             Bitmap bitmap = new Bitmap(canvasWidth, canvasHeight);
             Graphics graph = Graphics.FromImage(bitmap);
 
