@@ -448,11 +448,11 @@ namespace fIRe {
         }
 
         private void button_run_Click(object sender, EventArgs e) {
-            // The main tab control is disabled for the whole synchronous run, so the user cannot
-            // change inputs or the recipe while processFiles uses them.
+            // The run is synchronous, so the user cannot change inputs or the recipe while
+            // processFiles uses them. The main tab control stays enabled: a disabled parent would
+            // make every pre-master path's list, and so the path, read as disabled.
             workInProgress = true;
             Cursor = Cursors.WaitCursor;
-            tabControl_mainWindow.Enabled = false;
             List<string> filenames = new List<string>();
             // The file names are copied into a new list so processFiles does not enumerate the
             // list box items directly.
@@ -462,7 +462,6 @@ namespace fIRe {
             List<Wave.Waveform> outputs;
             processFiles(filenames, out outputs);
             Cursor = Cursors.Default;
-            tabControl_mainWindow.Enabled = true;
             workInProgress = false;
         }
 

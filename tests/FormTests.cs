@@ -1,0 +1,279 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace fIRe.Tests
+{
+    // Drives the main window as Main builds it, through its own controls and handlers.
+    public class FormTests : IDisposable
+    {
+        Form1 form;
+
+        void open(params string[] inputFiles)
+        {
+            form = new Form1(inputFiles);
+            form.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            form?.Dispose();
+        }
+
+        T get<T>(string name)
+        {
+            return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        void click(string menuItem)
+        {
+            get<ToolStripItem>(menuItem).PerformClick();
+            Application.DoEvents();
+        }
+
+        static void raise(Control control, string onEvent)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        static bool pumpUntil(Func<bool> done, double seconds)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!done() && DateTime.Now < end)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            return done();
+        }
+
+        static string inputFile(string name)
+        {
+            string file = WaveTests.tempFile(name);
+            Assert.True(Wave.saveToWavFile(file, WaveTests.sine(4800, 48000, 1000), Wave.PCMFormat.PCM_24));
+            return file;
+        }
+
+        // Answers the next file dialog with filename, as a person would type it and press Save.
+        static void answerFileDialog(string filename)
+        {
+            var timer = new Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("DialogForm"));
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                var controls = new List<Control>();
+                var pending = new Stack<Control>(new[] { dialog });
+                while (pending.Count > 0)
+                {
+                    foreach (Control c in pending.Pop().Controls)
+                    {
+                        controls.Add(c);
+                        pending.Push(c);
+                    }
+                }
+                controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = filename;
+                controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+        }
+
+        static int tracePixels(Bitmap bitmap, Color color)
+        {
+            int count = 0;
+            for (int x = 0; x < bitmap.Width; x++)
+            {
+                for (int y = 0; y < bitmap.Height; y++)
+                {
+                    if (bitmap.GetPixel(x, y).ToArgb() == color.ToArgb()) { count++; }
+                }
+            }
+            return count;
+        }
+
+        [Fact]
+        public void FilesGivenAtStartAreListedAndDescribedOnTheInfoPage()
+        {
+            string file = inputFile("start.wav");
+            open(file);
+
+            var inputs = get<ListBox>("listBox_processor_inputFiles");
+            Assert.Equal(new object[] { file }, inputs.Items.Cast<object>());
+            Assert.Same(get<TabPage>("tabPage_IR_processor"), get<TabControl>("tabControl_mainWindow").SelectedTab);
+
+            inputs.SelectedIndex = 0;
+            string info = get<Label>("label_infoTab").Text;
+            Assert.Contains("File: \"" + file + "\"", info);
+            Assert.Contains("Audio length: 4800", info);
+        }
+
+        [Fact]
+        public void DeltaInputsAreAddedAndNumbered()
+        {
+            open();
+            get<ToolStripTextBox>("generateDeltaLengthToolStripTextBox").Text = "16";
+
+            click("addDeltaToInputToolStripMenuItem");
+            click("addDeltaToInputToolStripMenuItem");
+
+            var inputs = get<ListBox>("listBox_processor_inputFiles");
+            Assert.Equal(new object[] { "Delta", "Delta 2" }, inputs.Items.Cast<object>());
+            inputs.SelectedIndex = 1;
+            Assert.Contains("Audio length: 16", get<Label>("label_infoTab").Text);
+        }
+
+        [Fact]
+        public void StepsAreAddedMovedDuplicatedDisabledAndRemovedOnEachPath()
+        {
+            open();
+            var master = get<ListBox>("listBox_recipeItems");
+            Func<ListBox, RecipeItemType[]> types = list => list.Items.Cast<RecipeItem>().Select(i => i.recipeItemType).ToArray();
+
+            click("biquadFilterToolStripMenuItem1");
+            click("linearGainToolStripMenuItem");
+            click("fadeInoutToolStripMenuItem1");
+            Assert.Equal(new[] { RecipeItemType.BiquadFilter, RecipeItemType.Gain, RecipeItemType.FadeInOut }, types(master));
+
+            master.SelectedIndex = 2;
+            click("moveUpToolStripMenuItem");
+            Assert.Equal(new[] { RecipeItemType.BiquadFilter, RecipeItemType.FadeInOut, RecipeItemType.Gain }, types(master));
+            Assert.Same(get<TabPage>("tabPage_fadeInOut"), get<TabControl>("tabControl_processingBlocks").SelectedTab);
+            master.SelectedIndex = 0;
+            click("moveDownToolStripMenuItem");
+            Assert.Equal(new[] { RecipeItemType.FadeInOut, RecipeItemType.BiquadFilter, RecipeItemType.Gain }, types(master));
+
+            master.SelectedIndex = 1;
+            click("duplicateToolStripMenuItem");
+            Assert.Equal(4, master.Items.Count);
+            var copy = (RecipeItem)master.Items[3];
+            Assert.Equal(RecipeItemType.BiquadFilter, copy.recipeItemType);
+            Assert.NotSame(((RecipeItem)master.Items[1]).processingItemObject, copy.processingItemObject);
+
+            master.SelectedIndex = 3;
+            raise(master, "OnDoubleClick");
+            Assert.False(copy.itemEnabled);
+            click("removeItemToolStripMenuItem");
+            Assert.Equal(3, master.Items.Count);
+
+            click("addNewPathToolStripMenuItem");
+            var paths = get<TabControl>("recipesTabControl");
+            Assert.Equal(new[] { "Master", "Path 1" }, paths.TabPages.Cast<TabPage>().Select(p => p.Text));
+            paths.SelectedIndex = 1;
+            Application.DoEvents();
+            click("convolutionToolStripMenuItem1");
+            click("lengthAdjustmentToolStripMenuItem1");
+            var prePath = paths.TabPages[1].Controls.OfType<ListBox>().Single();
+            Assert.Equal(new[] { RecipeItemType.Convolution, RecipeItemType.LengthAdjustment }, types(prePath));
+            Assert.Equal(3, master.Items.Count);
+
+            click("removeAllToolStripMenuItem1");
+            Assert.Empty(prePath.Items);
+            Assert.Equal(3, master.Items.Count);
+        }
+
+        [Fact]
+        public void RunWritesTheSaveStepsFileAfterThePrePathsAreMixed()
+        {
+            string file = inputFile("run.wav");
+            string outputDirectory = Path.GetDirectoryName(WaveTests.tempFile("out"));
+            open(file);
+            var master = get<ListBox>("listBox_recipeItems");
+            click("addNewPathToolStripMenuItem");
+            click("addNewPathToolStripMenuItem");
+            click("saveToAudioFileToolStripMenuItem1");
+            master.SelectedIndex = 0;
+            get<TextBox>("textBox_outputDirectory").Text = outputDirectory;
+
+            click("irProcessor_run_toolStripButton");
+
+            // Two empty pre-master paths each pass the file on, so the master path saves their sum.
+            string saved = Path.Combine(outputDirectory, "run.wav");
+            Assert.True(Wave.loadFromFile(saved, out var output));
+            Assert.Equal(4800, output.audioLength);
+            Assert.Equal(2 * 0.5, output.channels[0].Max(), 3);
+        }
+
+        [Fact]
+        public void LivePreviewDrawsTheProcessedOutputInBothPlots()
+        {
+            open(inputFile("preview.wav"));
+            get<ListBox>("listBox_processor_inputFiles").SelectedIndex = 0;
+            click("linearGainToolStripMenuItem");
+            var display = get<TabControl>("tabControlDisplayArea");
+            var spectrum = get<Plotter>("processorSpectrumPlotter");
+            var waveform = get<Plotter>("processorWaveformPlotter");
+            // With one input shown in the first colour of the palette, the output takes the second.
+            Color outputColor = Plotter.ColorPalette[1];
+            int before = tracePixels(spectrum.getLastBitmap(), outputColor);
+
+            click("livePreviewToolStripButton");
+
+            Assert.Single(get<List<Wave.Waveform>>("processedAudios"));
+            Assert.True(tracePixels(spectrum.getLastBitmap(), outputColor) > before + 100);
+            display.SelectedTab = get<TabPage>("tabPage_plotWaveform");
+            Application.DoEvents();
+            Assert.True(tracePixels(waveform.getLastBitmap(), outputColor) > 100);
+        }
+
+        [Fact]
+        public void RecorderSingleShotGivesARecordingWithAPeak()
+        {
+            open();
+            get<TabControl>("tabControl_mainWindow").SelectedTab = get<TabPage>("tabPage_recorder");
+            Application.DoEvents();
+            var inputDevices = get<ComboBox>("comboBox_inputSoundDevices");
+            Assert.Contains(inputDevices.Items.Cast<AudioHardwareDevice>(), d => d.InputChannelsCount > 0);
+            Assert.True(inputDevices.SelectedIndex >= 0);
+            Assert.Equal("48000.00", get<ComboBox>("comboBox_sampleRates").Text);
+            get<CheckedListBox>("checkedListBox_outputChannels").SetItemChecked(0, true);
+            get<CheckedListBox>("checkedListBox_inputChannels").SetItemChecked(0, true);
+            get<RadioButton>("radioButton_deconvolution_excitationSignal").Checked = true;
+            var recordings = get<List<TAudioSignal>>("lastRecordedSignals");
+
+            // The stand-in's stream now and then ends before its first buffer and gives a silent
+            // take; such a shot is taken once more.
+            double peak = 0;
+            for (int attempt = 0; attempt < 2 && peak == 0; attempt++)
+            {
+                click("toolStripButton_recorder_singleShot");
+                Assert.True(pumpUntil(() => recordings.Count > 0 && AudioHardware.ready(), 15));
+                peak = recordings[0].samples.Max(Math.Abs);
+            }
+
+            double[] samples = recordings.Single().samples;
+            int peakIndex = Array.FindIndex(samples, v => Math.Abs(v) == peak);
+            Assert.True(samples.Where((v, i) => Math.Abs(i - peakIndex) > 48).Max(Math.Abs) < 0.5 * peak);
+        }
+
+        [Fact]
+        public void TestSignalIsSavedAsWavAndText()
+        {
+            open();
+            string wav = WaveTests.tempFile("test.wav");
+            string text = WaveTests.tempFile("test.txt");
+
+            answerFileDialog(wav);
+            click("toolStripButton_recorder_saveTest_wav_16bit");
+            answerFileDialog(text);
+            click("toolStripButton_recorder_saveTest_txt");
+
+            double[] composed = get<double[]>("composedSignal");
+            Assert.True(Wave.loadFromFile(wav, out var savedWav));
+            Assert.Equal(48000, savedWav.header.sampleRate);
+            Assert.Equal(composed.Length, savedWav.audioLength);
+            Assert.True(Wave.loadFromFile(text, out var savedText));
+            Assert.Equal(composed.Length, savedText.audioLength);
+            Assert.Equal(composed.Max(), savedText.channels[0].Max(), 6);
+        }
+    }
+}
