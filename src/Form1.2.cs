@@ -775,7 +775,9 @@ namespace fIRe
         void listBox_recipeItems_SelectedIndexChanged(object sender, EventArgs e)
         {
                 // Every settings tab is detached first, so that only the tab for the selected item
-                // type is shown. With no selection, all tabs stay hidden.
+                // type is shown. With no selection, all tabs stay hidden. The list takes the focus
+                // first: Mono throws when a page that holds the focused control is detached.
+                ((Control)sender).Focus();
                 foreach (TabPage tab in this.recipeTabs)
                 {
                     tab.Parent = null;

@@ -615,6 +615,7 @@ namespace fIRe
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 addFilesToConvolutionList(openFileDialog.FileNames, true);
+                updateConvolutionFromFilesListBox();
             }
         }
         private void panel_plotSpectrum_MouseLeave(object sender, EventArgs e)
@@ -688,7 +689,11 @@ namespace fIRe
             {
                 if (MessageBox.Show("Are you sure you want to remove " + recipesTabControl.SelectedTab.Text + "?", "Remove path", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
                 {
-                    recipesTabControl.TabPages.Remove(recipesTabControl.SelectedTab);
+                    // The master path is selected first: Mono's TabControl throws when the
+                    // selected, last page is removed.
+                    TabPage path = recipesTabControl.SelectedTab;
+                    recipesTabControl.SelectedTab = masterMapTabPage;
+                    recipesTabControl.TabPages.Remove(path);
                     updatePlots();
                 }
             }

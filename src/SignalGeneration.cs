@@ -30,6 +30,7 @@ namespace fIRe {
                 // the whole sweep becomes NaN.
                 double logStart = Math.Log(f1);
                 double logEnd = Math.Log(f2);
+                double phase = 0.0;
                 for (int i = 0; i < numSamples; i++) {
                     double t = i / (double)sampleRate;
                     double logTime;
@@ -42,10 +43,9 @@ namespace fIRe {
                         logTime = logStart + (logEnd - logStart) * Math.Sqrt((t / lengthSeconds));
                     }
                     double freq = Math.Exp(logTime);
-                    // Phase is freq * t rather than an integral of frequency, so the instantaneous
-                    // frequency heard differs from freq.
-                    double phase = (pi2 * freq * t);
+                    // Phase is the running sum of freq, so freq is the frequency heard at t.
                     sig[i] = amplitude * Math.Sin(phase);
+                    phase += pi2 * freq / sampleRate;
                 }
             }
             return sig;

@@ -60,13 +60,14 @@ namespace fIRe.Tests
             return file;
         }
 
-        // Answers the next file dialog with filename, as a person would type it and press Save.
-        static void answerFileDialog(string filename)
+        // Answers the next dialog as a person would: a file dialog gets filename typed in, then
+        // its Save or Open button is pressed; a message box gets button pressed.
+        static void answerDialog(string filename, string button)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (s, e) =>
             {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.GetType().FullName.Contains("DialogForm"));
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
                 if (dialog == null)
                 {
                     return;
@@ -82,8 +83,11 @@ namespace fIRe.Tests
                         pending.Push(c);
                     }
                 }
-                controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = filename;
-                controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+                if (filename != null)
+                {
+                    controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = filename;
+                }
+                controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
             };
             timer.Start();
         }
@@ -179,6 +183,30 @@ namespace fIRe.Tests
             click("removeAllToolStripMenuItem1");
             Assert.Empty(prePath.Items);
             Assert.Equal(3, master.Items.Count);
+
+            answerDialog(null, "Yes");
+            click("removePathToolStripMenuItem");
+            Assert.Equal(new[] { "Master" }, paths.TabPages.Cast<TabPage>().Select(p => p.Text));
+        }
+
+        [Fact]
+        public void ConvolutionPageGivesItsFilesAndCascadingToTheSelectedStep()
+        {
+            string ir = inputFile("ir.wav");
+            open();
+            var master = get<ListBox>("listBox_recipeItems");
+            click("convolutionToolStripMenuItem1");
+            master.SelectedIndex = 0;
+            var convolution = (Convolution)((RecipeItem)master.Items[0]).processingItemObject;
+
+            answerDialog(ir, "Open");
+            click("addFilesToolStripMenuItem");
+            Assert.Equal(new[] { ir }, convolution.externalIRFilenames);
+
+            var cascaded = get<CheckBox>("convolution_page_cascaded_checkBox");
+            cascaded.Checked = true;
+            Assert.True(convolution.cascadedConvolution);
+            Assert.Equal(new[] { ir }, convolution.externalIRFilenames);
         }
 
         [Fact]
@@ -262,9 +290,9 @@ namespace fIRe.Tests
             string wav = WaveTests.tempFile("test.wav");
             string text = WaveTests.tempFile("test.txt");
 
-            answerFileDialog(wav);
+            answerDialog(wav, "Save");
             click("toolStripButton_recorder_saveTest_wav_16bit");
-            answerFileDialog(text);
+            answerDialog(text, "Save");
             click("toolStripButton_recorder_saveTest_txt");
 
             double[] composed = get<double[]>("composedSignal");

@@ -47,12 +47,15 @@ namespace fIRe.Tests
         }
 
         [Fact]
-        public void LogarithmicSweepStartsAtTheLowFrequency()
+        public void LogarithmicAndPinkSweepsEndAtTheirStopFrequency()
         {
             var sweep = SignalGeneration.generateSweep(200, 8000, 1.0, 2.0, 48000, SignalGeneration.SweepStyle.Logarithmic);
+            var pink = SignalGeneration.generateSweep(200, 8000, 1.0, 2.0, 48000, SignalGeneration.SweepStyle.Pink);
 
             Assert.Equal(96000, sweep.Length);
-            Assert.InRange(crossingsFrequency(sweep, 0, 4800, 48000), 200, 300);
+            Assert.InRange(crossingsFrequency(sweep, 0, 4800, 48000), 200, 260);
+            Assert.InRange(crossingsFrequency(sweep, 96000 - 960, 960, 48000), 7500, 8100);
+            Assert.InRange(crossingsFrequency(pink, 96000 - 960, 960, 48000), 7700, 8100);
         }
 
         [Fact]
