@@ -60,8 +60,9 @@ namespace fIRe.Tests
             return file;
         }
 
-        // Answers the next dialog as a person would: a file dialog gets filename typed in, then
-        // its Save or Open button is pressed; a message box gets button pressed.
+        // Answers the next dialog as a person would: in a file dialog, go to the home folder
+        // (Mono's dialog fails to save while the folder it remembers is gone), type filename and
+        // press Save or Open; in a message box, press button.
         static void answerDialog(string filename, string button)
         {
             var timer = new Timer { Interval = 200 };
@@ -85,6 +86,7 @@ namespace fIRe.Tests
                 }
                 if (filename != null)
                 {
+                    raise(controls.First(c => c.Text == "Personal"), "OnClick");
                     controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = filename;
                 }
                 controls.OfType<Button>().First(b => b.Text.Replace("&", "") == button).PerformClick();
