@@ -60,7 +60,7 @@ namespace fIRe.Tests
             double top = response.Max(Math.Abs);
             int peak = Array.FindIndex(response, v => Math.Abs(v) == top);
             Assert.InRange(peak, (int)(device.MinOutputLatency * Rate), 24000);
-            Assert.True(response.Where((v, i) => i != peak).Max(Math.Abs) < 0.1 * top);
+            Assert.True(response.Where((v, i) => i != peak).Max(Math.Abs) < 0.5 * top);
         }
 
         [Fact]

@@ -283,6 +283,14 @@ namespace fIRe.Tests
             double[] samples = recordings.Single().samples;
             int peakIndex = Array.FindIndex(samples, v => Math.Abs(v) == peak);
             Assert.True(samples.Where((v, i) => Math.Abs(i - peakIndex) > 48).Max(Math.Abs) < 0.5 * peak);
+
+            // A trim that would leave nothing of the take puts back only the value just typed.
+            var trimStart = get<NumericUpDown>("numericUpDown_recordings_trimStart");
+            var trimEnd = get<NumericUpDown>("numericUpDown_recordings_trimEnd");
+            trimEnd.Value = 0.1m;
+            trimStart.Value = 1.0m;
+            Assert.Equal(0m, trimStart.Value);
+            Assert.Equal(0.1m, trimEnd.Value);
         }
 
         [Fact]
