@@ -72,8 +72,8 @@ namespace fIRe
             foreach (Wave.Waveform audio in inputAudio)
             {
                 Wave.Waveform output = audio.getCopy();
-                int fadeInSamples = isFadeInSamples ? (int)fadeInLength : (int)Math.Round(fadeInLength * output.header.sampleRate);
-                int fadeOutSamples = isFadeOutSamples ? (int)fadeOutLength : (int)Math.Round(fadeOutLength * output.header.sampleRate);
+                int fadeInSamples = LengthAdjustment.toSamples(fadeInLength, isFadeInSamples, output.header.sampleRate);
+                int fadeOutSamples = LengthAdjustment.toSamples(fadeOutLength, isFadeOutSamples, output.header.sampleRate);
                 for (int ch = 0; ch < output.channels.Count; ch++)
                 {
                     output.channels[ch] = fade(output.channels[ch], fadeInSamples, fadeOutSamples, fadeInShape, fadeOutShape);

@@ -38,7 +38,10 @@ namespace fIRe
                 + "  Length: " + (finalLength == 0 ? "kept" : finalLength.ToString(finalLengthIsInSamples ? "0 'samples'" : "0.###### 's'"));
         }
 
-        private static int toSamples(double length, bool isInSamples, int sampleRate)
+        /// <summary>
+        /// A length in samples, or in seconds at sampleRate, as a sample count.
+        /// </summary>
+        internal static int toSamples(double length, bool isInSamples, int sampleRate)
         {
             return isInSamples ? (int)length : (int)Math.Round(length * sampleRate);
         }
