@@ -164,9 +164,8 @@ namespace fIRe
                     }
                     else
                     {
-                        // Once the ramp has hit its cap the window is a fixed 200 bins, whatever
-                        // refMaxSmoothingPoints was.
-                        numberOfPoints = 200;
+                        // Once the ramp has hit its cap the window stays at refMaxSmoothingPoints.
+                        numberOfPoints = refMaxSmoothingPoints;
                     }
 
                     int lowLimit = i - (int)numberOfPoints / 2 >= 0 ? i - (int)numberOfPoints / 2 : 0;

@@ -44,10 +44,10 @@ namespace fIRe
                     {
                         for (int cIdx = 0; cIdx < audioFile.channels.Count; cIdx++)
                         {
-                            // Bounds are reset from the first selected file and widened by the
-                            // later ones. A file that fails to load is skipped, and the next one
-                            // then only widens the bounds.
-                            if (conversionIdx == 0)
+                            // Bounds are reset from the first channel of the first selected file
+                            // and widened by the rest. A file that fails to load is skipped, and
+                            // the next one then only widens the bounds.
+                            if (conversionIdx == 0 && cIdx == 0)
                             {
                                 // Min() and Max() throw on an empty channel. Unlike the output
                                 // loop below, this input loop does not check the channel length
@@ -388,8 +388,8 @@ namespace fIRe
         /// <summary>
         /// For each file, every enabled aux branch is run on the loaded file. Their outputs are
         /// mixed into a single waveform, and that mix goes through the master branch. Processing
-        /// stops at the first mix or master failure. masterOutputs then holds only the files
-        /// finished before that failure.
+        /// stops at the first aux-branch, mix or master failure. masterOutputs then holds only the
+        /// files finished before that failure.
         /// </summary>
         bool processFiles(List<string> filenames, out List<Wave.Waveform> masterOutputs)
         {
@@ -422,8 +422,8 @@ namespace fIRe
                             if (Processing.applyRecipe(new List<Wave.Waveform> { this.getWaveFromFilename(filename) }, out outputs, getAuxBranch(auxBranchIdx)) != Processing.ProcessingError.success)
                             {
                                 success = false;
-                                // This break leaves only the aux-branch loop. success stays false,
-                                // but the file still goes on to the mix and the master branch.
+                                // This break leaves only the aux-branch loop; the check after the
+                                // loop stops the processing there.
                                 break;
                             }
                             else 
@@ -435,6 +435,7 @@ namespace fIRe
                             }
                         }
                     }
+                    if (!success) { break; }
                 }
                 else
                 { 

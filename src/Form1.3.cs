@@ -419,7 +419,15 @@ namespace fIRe
 
         private void toolStripStatusLabel1_Click(object sender, EventArgs e)
         {
-            System.Diagnostics.Process.Start("https://author-site.example");
+            // Mono does not hand an address to the desktop's URL handler on Unix, so xdg-open gets it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start("xdg-open", "https://author-site.example");
+            }
+            else
+            {
+                System.Diagnostics.Process.Start("https://author-site.example");
+            }
         }
 
         private void saveImageToFileToolStripMenuItem_Click(object sender, EventArgs e)

@@ -294,9 +294,9 @@ namespace fIRe
 		}
 
 		/// <summary>
-		/// Runs once per finished averaging round; each call folds the new takes into
-		/// lastRecordedSignals, then windows, optionally computes spectra, and auto-saves if that
-		/// menu item is checked.
+		/// Runs once per finished averaging round; each call windows the new takes, folds them into
+		/// lastRecordedSignals, optionally computes spectra, and auto-saves if that menu item is
+		/// checked.
 		/// </summary>
 		private void processRecordingsAndUpdatePlots(bool displayPlots = false)
 		{
@@ -386,6 +386,12 @@ namespace fIRe
 					int end = tas.samples.Length - 1 - (int)(tas.sampleRate * (double)numericUpDown_recordings_trimEnd.Value);
 					tas.samples = Calculations.subArray(tas.samples, start, end);
 
+					// The window acts once on each take, before the take is stored or averaged in.
+					if (checkBox_recorder_postProcessing_windowEnabled.Checked)
+					{
+						tas.samples = SignalGeneration.windowSignal(tas.samples, (SignalGeneration.WindowTypes)comboBox_recorder_postProcessing_windowType.SelectedIndex);
+					}
+
 					if (firstReadings)
 					{
 						lastRecordedSignals.Add(tas);
@@ -406,22 +412,6 @@ namespace fIRe
 							}
 						}
 						if (!alreadyIn) ConsoleLog.WriteLine("What?");
-					}
-
-					// The window is applied to the stored running average, so with several
-					// averaging rounds the earlier takes are windowed again on each later round.
-					if (checkBox_recorder_postProcessing_windowEnabled.Checked)
-					{
-						for (int i2 = 0; i2 < lastRecordedSignals.Count; i2++)
-						{
-							if (lastRecordedSignals[i2].channelNumber == tas.channelNumber)
-							{
-								SignalGeneration.WindowTypes wt = (SignalGeneration.WindowTypes)comboBox_recorder_postProcessing_windowType.SelectedIndex;
-								TAudioSignal presentingTas = new TAudioSignal { channelNumber = lastRecordedSignals[i2].channelNumber, sampleRate = lastRecordedSignals[i2].sampleRate, samples = SignalGeneration.windowSignal(lastRecordedSignals[i2].samples, wt) };
-								lastRecordedSignals[i2] = presentingTas;
-								break;
-							}
-						}
 					}
 
 					if (displayPlots)
@@ -448,7 +438,8 @@ namespace fIRe
 				updateRecordingSpectraPlot(true);
 			}
 
-			if (toolStripMenuItem_recorder_autoSave.Checked)
+			// Auto save skips the passes that only fold a take into an unfinished set of averages.
+			if (toolStripMenuItem_recorder_autoSave.Checked && (recordingsAverageCounter == 0 || recordingsAverageCounter == amountOfAveragesPerRecording))
 			{
 				saveRecordedData();
 			}
@@ -512,7 +503,7 @@ namespace fIRe
 				if (plotYMin == plotYMax)
 				{
 					if (plotYMin == 0) addToEachSide_YMinMax = 1;
-					else addToEachSide_YMinMax = 0.1f * plotYMin;
+					else addToEachSide_YMinMax = Math.Abs(0.1f * plotYMin);
 				}
 				else
 				{
@@ -696,7 +687,7 @@ namespace fIRe
 							seriesLabels[i] += " - ref: composed signal";
 							break;
 						case DeconvolutionSource.InputChannel:
-							seriesLabels[i] += " - ref: Ch: " + lastRecordingDeconvolutionSourceChannel;
+							seriesLabels[i] += " - ref: Ch: " + (lastRecordingDeconvolutionSourceChannel + 1);
 							break;
 						case DeconvolutionSource.TestSignal:
 							seriesLabels[i] += " - ref: test signal";

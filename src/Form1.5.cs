@@ -360,13 +360,15 @@ namespace fIRe
         private void splitContainer3_Panel1_Paint(object sender,
                                                   PaintEventArgs e)
         {
-            updateRecordingWaveformPlot(false);
+            // Under Mono a panel reads 0 wide while its tab is hidden, so a plot drawn then is
+            // drawn again at the panel's size.
+            updateRecordingWaveformPlot(recordingWaveformPlotter.getLastBitmap()?.Width != splitContainer_recorder.Panel1.Width);
         }
 
         private void splitContainer3_Panel2_Paint(object sender,
                                                   PaintEventArgs e)
         {
-            updateRecordingSpectraPlot(false);
+            updateRecordingSpectraPlot(recordingSpectrumPlotter.getLastBitmap()?.Width != splitContainer_recorder.Panel2.Width);
         }
 
         ////////////////////////////
@@ -433,9 +435,7 @@ namespace fIRe
                     // the whole wait.
                     toolStripStatusLabel_averageCounter.Text = "Waiting " + numericUpDown_averaging_waitTime.Value.ToString("0.000") + " seconds ...";
                     toolStripStatusLabel_averageCounter.Invalidate(); // hot fix for updating the text when the GUI thread is resumed
-                    // The cast applies before the multiplication, so the wait is truncated to
-                    // whole seconds. For example, 1.5 s becomes 1 s, which is 1000 ms.
-                    System.Threading.Thread.Sleep((int)numericUpDown_averaging_waitTime.Value * 1000);
+                    System.Threading.Thread.Sleep((int)(numericUpDown_averaging_waitTime.Value * 1000));
                     Cursor = Cursors.Default;
                 }
 

@@ -713,8 +713,8 @@ namespace fIRe {
                 spectrumPlot_displayPhaseMenuItem.Checked ? (phaseInDegreesToolStripMenuItem.Checked ? "Phase [deg]" : "Phase [rad]") : "Level [dB]",
                 "",
                 spectrumPlot_thickTracesToolStripMenuItem.Checked ? thickTraceSize : thinTraceSize,
-                spectrumPlot_antialiasingToolStripMenuItem.Checked, refreshNow, gr, false,
-                useSplineSpectrumToolStripMenuItem.Checked, null);
+                spectrumPlot_antialiasingToolStripMenuItem.Checked, refreshNow, gr,
+                useSplineSpectrumToolStripMenuItem.Checked, false, null);
 
             spectrumLegendToolStripDropDownButton.DropDownItems.Clear();
             for (int l = 0; l < legendStrings.Count; l++) {

@@ -1199,7 +1199,9 @@ namespace fIRe
                 float labelSizeLogo1 = (int)(0.03f * canvasHeight);
                 float labelSizeLogo2 = (int)(0.03f * canvasWidth);
                 float labelSizeLogo = System.Math.Min(labelSizeLogo1, labelSizeLogo2) > maximumSize ? maximumSize : System.Math.Min(labelSizeLogo1, labelSizeLogo2);
-                graph.DrawString(logoText, new Font(FontFamily.GenericMonospace, labelSizeLogo >= 0 ? labelSizeLogo : 0, FontStyle.Italic | FontStyle.Bold), new SolidBrush(!_darkMode ? _logoLabelColorClear : _logoLabelColorDark), 
+                // Font rejects a size of 0, which a canvas under 34 pixels gives (under Mono, a
+                // panel on a hidden tab reads 0 wide), so the logo is at least 1 point.
+                graph.DrawString(logoText, new Font(FontFamily.GenericMonospace, labelSizeLogo >= 1 ? labelSizeLogo : 1, FontStyle.Italic | FontStyle.Bold), new SolidBrush(!_darkMode ? _logoLabelColorClear : _logoLabelColorDark), 
                     canvasWidth * _frameRightMargin / 100f, canvasHeight * _frameTopMargin / 100f + verticalOffset, stringFormatLogo);
             }
 

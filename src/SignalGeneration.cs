@@ -196,9 +196,9 @@ namespace fIRe {
             // 1 gives midpoint 0 and a 0/0 NaN.
             int midpoint = (length - 1) / 2;
             for (int n = 0; n < length; n++) {
-                // Larger alpha widens the bell; with 2.5 the edges fall only to about exp(-0.08),
-                // roughly 0.92.
-                double multiplier = Math.Exp(-0.5 * Math.Pow((n - midpoint) / (alpha * midpoint), 2));
+                // Larger alpha narrows the bell; with 2.5 the edges fall to about exp(-3.1),
+                // roughly 0.04.
+                double multiplier = Math.Exp(-0.5 * Math.Pow(alpha * (n - midpoint) / midpoint, 2));
                 window[n] = multiplier;
             }
             return window;

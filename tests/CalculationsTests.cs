@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Xunit;
 
 namespace fIRe.Tests
@@ -16,7 +17,7 @@ namespace fIRe.Tests
         }
 
         [Fact]
-        public void SpectrumOfASinePeaksAtItsFrequency()
+        public void SpectrumOfASinePeaksAtItsFrequencyAndSmoothingSpreadsItOverTheCappedWindow()
         {
             var sine = WaveTests.sine(1000, 8000, 1000).channels[0];
 
@@ -25,6 +26,13 @@ namespace fIRe.Tests
             // 1000 samples are padded to 1024, so a bin is 8000 / 1024 Hz wide.
             Assert.Equal(512, response.module.Length);
             Assert.InRange(response.frequencyBins[indexOfMax(response.module)], 1000 - 8.0, 1000 + 8.0);
+
+            // A sine on bin 2000 of 4096: far past the ramp, each bin averages 40 bins (1 % of
+            // them) in dB, so the line lifts 41 bins from the floor near -200 dB to about -187.
+            var line = new double[8192];
+            for (int i = 0; i < line.Length; i++) { line[i] = Math.Cos(2 * Math.PI * 2000 * i / 8192.0); }
+            var smoothed = new Calculations().calculateFFT(line, 8192, false, true).module;
+            Assert.Equal(41, smoothed.Count(v => v > -192));
         }
 
         [Fact]

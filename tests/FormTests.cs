@@ -108,6 +108,30 @@ namespace fIRe.Tests
         }
 
         [Fact]
+        public void StatusBarLinkIsHandedToXdgOpen()
+        {
+            // A stand-in xdg-open, first on the PATH, writes down the address it is given.
+            string bin = Path.GetDirectoryName(WaveTests.tempFile("xdg-open"));
+            string received = Path.Combine(bin, "address");
+            File.WriteAllText(Path.Combine(bin, "xdg-open"), "#!/bin/sh\necho \"$@\" > " + received + ".part && mv " + received + ".part " + received + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(bin, "xdg-open")).WaitForExit();
+            string path = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+            try
+            {
+                open();
+                click("toolStripStatusLabel1");
+                Assert.True(pumpUntil(() => File.Exists(received), 10));
+                Assert.Equal("https://author-site.example", File.ReadAllText(received).Trim());
+                Assert.True(form.Visible);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+        }
+
+        [Fact]
         public void FilesGivenAtStartAreListedAndDescribedOnTheInfoPage()
         {
             string file = inputFile("start.wav");
@@ -231,25 +255,51 @@ namespace fIRe.Tests
             Assert.True(Wave.loadFromFile(saved, out var output));
             Assert.Equal(4800, output.audioLength);
             Assert.Equal(2 * 0.5, output.channels[0].Max(), 3);
+
+            // A pre-master path whose step fails stops the file before the mix and the master
+            // path, even when the path before it has passed it on.
+            File.Delete(saved);
+            get<TabControl>("recipesTabControl").SelectedIndex = 2;
+            Application.DoEvents();
+            click("sampleRateChangeToolStripMenuItem1");
+            click("irProcessor_run_toolStripButton");
+            Assert.False(File.Exists(saved));
         }
 
         [Fact]
         public void LivePreviewDrawsTheProcessedOutputInBothPlots()
         {
-            open(inputFile("preview.wav"));
+            // A stereo input whose left channel peaks at 0.5 and right channel at 0.1.
+            var stereo = WaveTests.sine(4800, 48000, 1000, 2);
+            stereo.channels[1] = stereo.channels[1].Select(v => v / 5).ToArray();
+            string file = WaveTests.tempFile("preview.wav");
+            Assert.True(Wave.saveToWavFile(file, stereo, Wave.PCMFormat.PCM_24));
+            open(file);
             get<ListBox>("listBox_processor_inputFiles").SelectedIndex = 0;
             click("linearGainToolStripMenuItem");
             var display = get<TabControl>("tabControlDisplayArea");
             var spectrum = get<Plotter>("processorSpectrumPlotter");
             var waveform = get<Plotter>("processorWaveformPlotter");
-            // With one input shown in the first colour of the palette, the output takes the second.
-            Color outputColor = Plotter.ColorPalette[1];
+
+            // Auto zoom fits every channel of the input, not only its last.
+            display.SelectedTab = get<TabPage>("tabPage_plotWaveform");
+            Application.DoEvents();
+            Assert.True(double.Parse(get<ToolStripTextBox>("toolStripTextBox_waveform_maxY").Text) > 0.5);
+            display.SelectedTab = get<TabPage>("tabPage_plotSpectrum");
+            Application.DoEvents();
+
+            // With the input's two channels in the first two colours of the palette, the output
+            // takes the third.
+            Color outputColor = Plotter.ColorPalette[2];
             int before = tracePixels(spectrum.getLastBitmap(), outputColor);
 
             click("livePreviewToolStripButton");
 
             Assert.Single(get<List<Wave.Waveform>>("processedAudios"));
             Assert.True(tracePixels(spectrum.getLastBitmap(), outputColor) > before + 100);
+            // The smoothing spline keeps the log frequency axis that auto zoom set.
+            click("useSplineSpectrumToolStripMenuItem");
+            Assert.False(float.IsNaN(spectrum.mapPixelCoordinatesToAxes(300, 100).X));
             display.SelectedTab = get<TabPage>("tabPage_plotWaveform");
             Application.DoEvents();
             Assert.True(tracePixels(waveform.getLastBitmap(), outputColor) > 100);
@@ -261,6 +311,10 @@ namespace fIRe.Tests
             open();
             get<TabControl>("tabControl_mainWindow").SelectedTab = get<TabPage>("tabPage_recorder");
             Application.DoEvents();
+            // Before the first take both plots show their empty frames at their panels' size.
+            var plots = get<SplitContainer>("splitContainer_recorder");
+            Assert.Equal(plots.Panel1.Width, get<Plotter>("recordingWaveformPlotter").getLastBitmap().Width);
+            Assert.Equal(plots.Panel2.Width, get<Plotter>("recordingSpectrumPlotter").getLastBitmap().Width);
             var inputDevices = get<ComboBox>("comboBox_inputSoundDevices");
             Assert.Contains(inputDevices.Items.Cast<AudioHardwareDevice>(), d => d.InputChannelsCount > 0);
             Assert.True(inputDevices.SelectedIndex >= 0);
@@ -284,6 +338,33 @@ namespace fIRe.Tests
             int peakIndex = Array.FindIndex(samples, v => Math.Abs(v) == peak);
             Assert.True(samples.Where((v, i) => Math.Abs(i - peakIndex) > 48).Max(Math.Abs) < 0.5 * peak);
 
+            // Resized while the Processor tab is shown, the take is drawn again at its panel's
+            // size once the Recorder tab is back.
+            var mainTabs = get<TabControl>("tabControl_mainWindow");
+            mainTabs.SelectedTab = get<TabPage>("tabPage_IR_processor");
+            form.Width += 50;
+            Application.DoEvents();
+            mainTabs.SelectedTab = get<TabPage>("tabPage_recorder");
+            Application.DoEvents();
+            Assert.Equal(plots.Panel1.Width, get<Plotter>("recordingWaveformPlotter").getLastBitmap().Width);
+
+            // Deconvolved by input 1, input 2, which hears nothing, is flat at -200 dB: its
+            // spectrum axis still runs upwards, and the legend counts the channels from 1. A
+            // silent take from the stand-in is taken once more.
+            get<CheckedListBox>("checkedListBox_inputChannels").SetItemChecked(1, true);
+            get<RadioButton>("radioButton_deconvolution_inputChannel").Checked = true;
+            get<ComboBox>("comboBox_deconvolve_inputChannel").SelectedIndex = 0;
+            float minY = 0, maxY = 0;
+            for (int attempt = 0; attempt < 2 && !(minY < maxY); attempt++)
+            {
+                click("toolStripButton_recorder_singleShot");
+                Assert.True(pumpUntil(() => recordings.Count > 0 && AudioHardware.ready(), 15));
+                minY = float.Parse(get<ToolStripTextBox>("toolStripTextBox_recorder_spectrum_minYAxis").Text);
+                maxY = float.Parse(get<ToolStripTextBox>("toolStripTextBox_recorder_spectrum_maxYAxis").Text);
+            }
+            Assert.True(minY < maxY);
+            Assert.Equal("Input 2 - ref: Ch: 1", get<ToolStripDropDownButton>("toolStripDropDownButton_recorder_waveform_legend").DropDownItems[0].Text);
+
             // A trim that would leave nothing of the take puts back only the value just typed.
             var trimStart = get<NumericUpDown>("numericUpDown_recordings_trimStart");
             var trimEnd = get<NumericUpDown>("numericUpDown_recordings_trimEnd");
@@ -291,6 +372,57 @@ namespace fIRe.Tests
             trimStart.Value = 1.0m;
             Assert.Equal(0m, trimStart.Value);
             Assert.Equal(0.1m, trimEnd.Value);
+        }
+
+        [Fact]
+        public void AveragedTakesAreWindowedOnceEachAndAutoSavedOnce()
+        {
+            open();
+            get<TabControl>("tabControl_mainWindow").SelectedTab = get<TabPage>("tabPage_recorder");
+            Application.DoEvents();
+            // Both outputs play the signal and input 2 is deconvolved by input 1, so every take is
+            // the same impulse at 0, whatever the stand-in's latency.
+            foreach (string channels in new[] { "checkedListBox_outputChannels", "checkedListBox_inputChannels" })
+            {
+                get<CheckedListBox>(channels).SetItemChecked(0, true);
+                get<CheckedListBox>(channels).SetItemChecked(1, true);
+            }
+            get<RadioButton>("radioButton_deconvolution_inputChannel").Checked = true;
+            get<ComboBox>("comboBox_deconvolve_inputChannel").SelectedIndex = 0;
+            get<CheckBox>("checkBox_recorder_postProcessing_windowEnabled").Checked = true;
+            get<ComboBox>("comboBox_recorder_postProcessing_windowType").SelectedItem = SignalGeneration.WindowTypes.Hamming;
+            string directory = Path.GetDirectoryName(WaveTests.tempFile("take"));
+            get<TextBox>("textBox_saveRecording_directory").Text = directory;
+            get<TextBox>("textBox_saveRecording_filename").Text = "take";
+            get<CheckBox>("checkBox_recorder_saveToWav").Checked = true;
+            get<CheckBox>("checkBox_saveRecording_autoIncrementFilename").Checked = true;
+            click("toolStripMenuItem_recorder_autoSave");
+            var averages = get<NumericUpDown>("numericUpDown_recordingAverages");
+            averages.Value = 3;
+            var recordings = get<List<TAudioSignal>>("lastRecordedSignals");
+            Func<int> takesCounted = () => (int)typeof(Form1).GetField("recordingsAverageCounter", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
+            try
+            {
+                // One windowed take is the Hamming window's edge value, 0.08. A set spoilt by a
+                // silent take from the stand-in is taken again.
+                double impulse = 0;
+                for (int attempt = 0; attempt < 3 && Math.Abs(impulse - 0.08) > 1e-6; attempt++)
+                {
+                    foreach (string file in Directory.GetFiles(directory)) { File.Delete(file); }
+                    click("toolStripButton_recorder_singleShot");
+                    // The set is done once its last take is processed and the count starts again.
+                    Assert.True(pumpUntil(() => recordings.Count > 0 && AudioHardware.ready() && takesCounted() == 0, 30));
+                    impulse = recordings.Single().samples[0];
+                }
+
+                Assert.Equal(0.08, impulse, 6);
+                Assert.Equal(new[] { Path.Combine(directory, "take.wav") }, Directory.GetFiles(directory));
+            }
+            finally
+            {
+                averages.Value = 1;
+            }
         }
 
         [Fact]

@@ -92,6 +92,8 @@ namespace fIRe.Tests
                 Assert.True(window[0] < window[25] && window[25] <= window[50], type.ToString());
                 Assert.Equal(window[10], window[90], 9);
             }
+            // The Gaussian tapers to about 0.04 at its edges.
+            Assert.InRange(SignalGeneration.windowSignal(ones, SignalGeneration.WindowTypes.Gaussian)[0], 0.03, 0.05);
         }
     }
 }
