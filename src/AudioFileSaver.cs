@@ -52,8 +52,8 @@ namespace fIRe
         {
             if (samples.Length == 0)
             {
-                // An empty channel returns 1 so that the normalisation gain stays finite; an
-                // all-zero channel returns 0, and the gain becomes infinite.
+                // An empty channel returns 1 so that the normalisation gain stays finite; so does
+                // an all-zero channel, below, which then stays silent.
                 return 1.0;
             }
 
@@ -65,7 +65,7 @@ namespace fIRe
                     maxValue = Math.Abs(samples[idx]);
                 }
             }
-            return maxValue;
+            return maxValue > 0.0 ? maxValue : 1.0;
         }
 
         /// <summary>

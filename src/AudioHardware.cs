@@ -92,6 +92,7 @@ namespace fIRe
         public volatile static PlaybackRecordingCompletedCallBack _finishedCallback = null;
         public delegate void PlaybackRecordingCompletedCallBack();
         public volatile static PaStreamCallbackDelegate _callbackDelegate = null;
+        static PaStreamCallbackDelegate _testToneCallbackDelegate = null;
 
         static int _skipInitialSamplesCounter = 0;
         static AudioStreamingBufferCallback streamingBufferCallback;
@@ -289,6 +290,8 @@ namespace fIRe
             {
                 return false;
             }
+            Marshal.FreeHGlobal(_callbackDataPointer);
+            _callbackDataPointer = IntPtr.Zero;
             return true;
         }
         public static bool StartTestOutputDevice(AudioHardwareDevice deviceUnderTest, double testFrequency, double gain, double sampleRate, uint framesPerBuffer)
@@ -313,15 +316,16 @@ namespace fIRe
 
             PaStreamParameters? inparam = null;
             PaStreamParameters? outparam = outputParameters;
-            // The delegate passed here is not stored in a field, so nothing in this class keeps it
-            // reachable while the stream runs.
+            // Kept in a static field so the garbage collector does not collect the delegate while
+            // the tone runs.
+            _testToneCallbackDelegate = new PaStreamCallbackDelegate(_sineGeneratorAudioInterruptionCallback);
             if (PortAudio.Pa_OpenStream(out _streamPointer,
                     ref inparam,
                     ref outparam,
                     sampleRate,
                     framesPerBuffer,
                     PaStreamFlags.paClipOff,
-                    new PaStreamCallbackDelegate(_sineGeneratorAudioInterruptionCallback),
+                    _testToneCallbackDelegate,
                     _callbackDataPointer) != PaError.paNoError)
                 return false;
 
@@ -513,11 +517,14 @@ namespace fIRe
             {
                 ConsoleLog.WriteLine("Failed to set the \"finished callback\" to know when the playback is done! Return code: " + error.ToString());
                 errorMessage = "Failed to set the \"finished callback\" to know when the playback is done! Return code: " + error.ToString();
+                PortAudio.Pa_CloseStream(_playbackStreamPointer);
+                _playbackStreamPointer = IntPtr.Zero;
                 return false;
             }
             // Reset before starting so the callback reallocates its per-channel buffers for the
-            // new channel counts.
+            // new channel counts, and does not stop at once on a stop flag left from a previous run.
             _firstBufferRun = true;
+            _shouldStopStream = false;
 
             error = PortAudio.Pa_StartStream(_playbackStreamPointer);
             // The in-use flag is set only when the stream actually started; StreamFinished clears
@@ -528,11 +535,10 @@ namespace fIRe
             {
                 ConsoleLog.WriteLine("Failed to start the stream. Return code: " + error.ToString());
                 errorMessage = "Failed to start the stream. Return code: " + error.ToString();
+                PortAudio.Pa_CloseStream(_playbackStreamPointer);
+                _playbackStreamPointer = IntPtr.Zero;
                 return false;
             }
-            // Cleared after the start call, so a stop flag left set from a previous run remains
-            // set until this point.
-            _shouldStopStream = false;
             return true;
         }
 
@@ -541,10 +547,11 @@ namespace fIRe
             PaStreamCallbackFlags statusFlags,
             nint userData)
         {
-            // Each skipped call counts down by its frames and outputs nothing.
+            // Each skipped call counts down by its frames and outputs silence.
             if (_skipInitialSamplesCounter > 0)
             {
                 _skipInitialSamplesCounter -= (int)frameCount;
+                Marshal.Copy(new float[frameCount * _playbackCallbackData.outputChannelsCount], 0, output, (int)frameCount * _playbackCallbackData.outputChannelsCount);
                 return PaStreamCallbackResult.paContinue;
             }
 
@@ -756,14 +763,21 @@ namespace fIRe
             if (error != PaError.paNoError)
             {
                 ConsoleLog.WriteLine("Failed to set the \"finished callback\" to know when the playback is done! Return code: " + error.ToString());
+                PortAudio.Pa_CloseStream(_playbackStreamPointer);
+                _playbackStreamPointer = IntPtr.Zero;
                return false;
             }
+            // A stop flag left from an earlier StopStreaming would end this stream at its first
+            // callback.
+            _shouldStopStream = false;
             error = PortAudio.Pa_StartStream(_playbackStreamPointer);
             isHardwareInUse = error == PaError.paNoError;
 
             if (error != PaError.paNoError)
             {
                 ConsoleLog.WriteLine("Failed to start the stream. Return code: " + error.ToString());
+                PortAudio.Pa_CloseStream(_playbackStreamPointer);
+                _playbackStreamPointer = IntPtr.Zero;
                return false;
             }
             return true;

@@ -27,9 +27,10 @@ namespace fIRe
             logger = new WindowLogger();
             logger.Show();
             // The stored callback is read when the window closes, so a later start can change what
-            // it calls.
+            // it calls. A window the user closes is let go, so later calls no longer reach it.
             logger.FormClosed += (s, e) =>
             {
+                logger = null;
                 if (_loggerWindowClosedCallback != null)
                 {
                     _loggerWindowClosedCallback();
@@ -60,7 +61,7 @@ namespace fIRe
         {
             DateTime now = DateTime.Now;
             string prefix = callerID == "" ? "" : "\r\n" + callerID + "\r\n";
-            return prefix + now.ToString("[MM/dd/yyyy hh:mm:ss] ") + message;
+            return prefix + now.ToString("[MM/dd/yyyy HH:mm:ss] ") + message;
         }
     }
 }

@@ -169,9 +169,7 @@ namespace fIRe
 				{
 					comboBox_inputSoundDevices.Items.Add(device);
 
-					// The input list checks IsDefaultOutputDevice as well, so the preselected
-					// input is whichever input-capable device is also the default output.
-					if (((AudioHardwareDevice)comboBox_inputSoundDevices.Items[comboBox_inputSoundDevices.Items.Count - 1]).IsDefaultOutputDevice)
+					if (((AudioHardwareDevice)comboBox_inputSoundDevices.Items[comboBox_inputSoundDevices.Items.Count - 1]).IsDefaultInputDevice)
 					{
 						indexOfInputSelected = comboBox_inputSoundDevices.Items.Count - 1;
 					}
@@ -223,7 +221,7 @@ namespace fIRe
 				bool found = false;
 				for (int item = 0; item < comboBox_sampleRates.Items.Count; item++)
 				{
-					if (comboBox_sampleRates.Items[item].ToString().Equals("48000.00"))
+					if (comboBox_sampleRates.Items[item].ToString().Equals(48000.0.ToString("0.00")))
 					{
 						comboBox_sampleRates.SelectedIndex = item;
 						found = true;
@@ -454,6 +452,7 @@ namespace fIRe
 									
 				if (lastRecordedSpectra == null || lastRecordedSpectra.Count == 0)
 				{
+					recordingSpectrumPanelGraphics?.Dispose();
 					recordingSpectrumPanelGraphics = splitContainer_recorder.Panel2.CreateGraphics();
 
 					recordingSpectrumPlotter.setPlotLimits(20, 20000, -100, 20);
@@ -563,7 +562,10 @@ namespace fIRe
 
 			// The cached bitmap is redrawn on every call; it is regenerated only when none exists
 			// or regeneratePlot is set.
-			splitContainer_recorder.Panel2.CreateGraphics().DrawImage(recordingSpectrumPlotter.getLastBitmap(), new Point(0, 0));
+			using (Graphics panelGraphics = splitContainer_recorder.Panel2.CreateGraphics())
+			{
+				panelGraphics.DrawImage(recordingSpectrumPlotter.getLastBitmap(), new Point(0, 0));
+			}
 			this.Cursor = Cursors.Default;
 		}
 
@@ -573,6 +575,7 @@ namespace fIRe
 			{
 				if (lastRecordedSignals == null || lastRecordedSignals.Count == 0)
 				{
+					recordingWaveformPanelGraphics?.Dispose();
 					recordingWaveformPanelGraphics = splitContainer_recorder.Panel1.CreateGraphics();
 					recordingWaveformPlotter.setPlotLimits(0, 1, -1, 1);
 					recordingWaveformPlotter.setXAxisLog(false);
@@ -742,7 +745,10 @@ namespace fIRe
 					currentItem.ForeColor = Plotter.ColorPalette[i];
 				}
 			}
-			splitContainer_recorder.Panel1.CreateGraphics().DrawImage(recordingWaveformPlotter.getLastBitmap(), new Point(0, 0));
+			using (Graphics panelGraphics = splitContainer_recorder.Panel1.CreateGraphics())
+			{
+				panelGraphics.DrawImage(recordingWaveformPlotter.getLastBitmap(), new Point(0, 0));
+			}
 			this.Cursor = Cursors.Default;
 		}
 		#endregion

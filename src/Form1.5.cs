@@ -118,9 +118,8 @@ namespace fIRe
             }
             else if (radioButton_excitationSignal_randomNoise.Checked)
             {
-                // Any exception in this block is swallowed. testSignal then keeps whatever it held
-                // when the exception was thrown, which may be the empty array set above, and the
-                // method still goes on to return true.
+                // Any exception in this block, such as no noise type or a length of no samples,
+                // stops here with a message, like an invalid MLS length.
                 try
                 {
                     // Seconds are turned into samples and truncated. For example, 2.5 s at 48000
@@ -167,7 +166,17 @@ namespace fIRe
                     }
                 }
                 catch (Exception)
-                { }
+                {
+                    Cursor = Cursors.Default;
+                    playbackSignals = null;
+
+                    MessageBox.Show("Select a valid noise type and length!",
+                                    "Can't proceed",
+                                    MessageBoxButtons.OK,
+                                    MessageBoxIcon.Asterisk);
+
+                    return false;
+                }
             }
 
             /////////////

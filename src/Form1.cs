@@ -132,10 +132,6 @@ namespace fIRe {
             // The output directory defaults to the process working directory, which depends on how
             // the tool was launched.
             textBox_outputDirectory.Text = Directory.GetCurrentDirectory();
-            // These SelectedIndex values are set while the combos still hold their designer items.
-            // Lines 111 to 117 clear and refill them, which leaves no selection.
-            comboBox_output_format_type.SelectedIndex = 0;
-            comboBox_output_format_resolution.SelectedIndex = 2; // 32b float
             comboBox_trim_window.SelectedIndex = 0; // boost
             toolStripStatusLabel_plotCoordinates.Text = "";
 
@@ -164,6 +160,9 @@ namespace fIRe {
             foreach (var pcmFormat in Wave.PCMFormatNames) {
                 comboBox_output_format_resolution.Items.Add(pcmFormat);
             }
+            // Selected once the combos are refilled, since clearing them drops the selection.
+            comboBox_output_format_type.SelectedIndex = 0;
+            comboBox_output_format_resolution.SelectedIndex = 2; // PCM 24 bit
 
             comboBox_biquadFilter_filterType.Items.Clear();
             foreach (var flt in BiquadFilter._longFilterTypeNames) {
@@ -715,6 +714,7 @@ namespace fIRe {
                 spectrumPlot_thickTracesToolStripMenuItem.Checked ? thickTraceSize : thinTraceSize,
                 spectrumPlot_antialiasingToolStripMenuItem.Checked, refreshNow, gr,
                 useSplineSpectrumToolStripMenuItem.Checked, false, null);
+            gr.Dispose();
 
             spectrumLegendToolStripDropDownButton.DropDownItems.Clear();
             for (int l = 0; l < legendStrings.Count; l++) {

@@ -557,7 +557,9 @@ namespace fIRe
             }
 
             // Stores the frame bitmap as the last image, so it can be copied or saved even before
-            // any curves are drawn.
+            // any curves are drawn; the one it replaces is released.
+            graph.Dispose();
+            _lastBitmap?.Dispose();
             _lastBitmap = bitmap;
             if (graphics != null)
             {
@@ -669,9 +671,8 @@ namespace fIRe
                     double total_orders = Math.Log10(yAxisEnd / yAxisStart);
                     double corrected_percentage = Math.Log10((y - yAxisStart) / (yAxisEnd - yAxisStart) * System.Math.Pow(10, total_orders) + 1) / total_orders;
 
-                    // The log Y branch does not flip the fraction, unlike the linear branch, so
-                    // larger values map further down the frame.
-                    coordinates.Y = (float)((corrected_percentage * (_frameBottomMargin - _frameTopMargin) + _frameTopMargin) / 100.0 * canvasHeight);
+                    // Flipped like the linear branch, so yAxisStart lands on the bottom margin.
+                    coordinates.Y = (float)(((1.0 - corrected_percentage) * (_frameBottomMargin - _frameTopMargin) + _frameTopMargin) / 100.0 * canvasHeight);
                 }
             }
             else
@@ -960,17 +961,15 @@ namespace fIRe
             
         }
         /// <summary>
-        /// Minimum over the array. On a log x axis it ignores values at or below 0, and it returns
+        /// Minimum over the array. For a log axis it ignores values at or below 0, and it returns
         /// +Infinity if nothing qualifies or the array is empty.
         /// </summary>
-        private double _min(double[] vector)
+        private double _min(double[] vector, bool logAxis)
         {
             double minimum = System.Double.PositiveInfinity;
             for (int i = 0; i < vector.Length; i++)
             {
-                // This tests xAxisLog even when the method is called for y values. The
-                // positive-only filter therefore follows the x setting.
-                if (xAxisLog)
+                if (logAxis)
                 {
                     if (vector[i] < minimum && vector[i] > 0)
                     {
@@ -997,7 +996,7 @@ namespace fIRe
             float axesMinX;
             if (this.xAxisLog)
             {
-                axesMinX = (float)_min(xValues);
+                axesMinX = (float)_min(xValues, true);
             }
             else
             {
@@ -1008,7 +1007,7 @@ namespace fIRe
             float axesMinY;
             if (this.yAxisLog)
             {
-                axesMinY = (float)_min(yValues);
+                axesMinY = (float)_min(yValues, true);
             }
             else
             {
@@ -1080,7 +1079,7 @@ namespace fIRe
                     foreach (double[] xSamples in xValues)
                     {
                         xSamplesMax.Add(xSamples.Max());
-                        xSamplesMin.Add(xSamples.Min());
+                        xSamplesMin.Add(_min(xSamples, xAxisLog));
                     }
                     double maxInMaxsX = xSamplesMax.Max();
                     double minInMinsX = xSamplesMin.Min();
@@ -1091,7 +1090,7 @@ namespace fIRe
                     foreach (double[] ySamples in yValues)
                     {
                         ySamplesMax.Add(ySamples.Max());
-                        ySamplesMin.Add(ySamples.Min());
+                        ySamplesMin.Add(_min(ySamples, yAxisLog));
                     }
                     double minInMinsY = ySamplesMin.Min();
                     double maxInMaxsY = ySamplesMax.Max();
@@ -1183,7 +1182,8 @@ namespace fIRe
             }
 
             // The bitmap is stored before the logo is drawn on it. It is the same object, so the
-            // stored image also shows the logo.
+            // stored image also shows the logo. The frame bitmap it replaces is released.
+            _lastBitmap?.Dispose();
             _lastBitmap = bitmap;
 
 
@@ -1202,7 +1202,7 @@ namespace fIRe
                 // Font rejects a size of 0, which a canvas under 34 pixels gives (under Mono, a
                 // panel on a hidden tab reads 0 wide), so the logo is at least 1 point.
                 graph.DrawString(logoText, new Font(FontFamily.GenericMonospace, labelSizeLogo >= 1 ? labelSizeLogo : 1, FontStyle.Italic | FontStyle.Bold), new SolidBrush(!_darkMode ? _logoLabelColorClear : _logoLabelColorDark), 
-                    canvasWidth * _frameRightMargin / 100f, canvasHeight * _frameTopMargin / 100f + verticalOffset, stringFormatLogo);
+                    canvasWidth * _frameRightMargin / 100f, canvasHeight * _frameTopMargin / 100f, stringFormatLogo);
             }
 
 
@@ -1214,6 +1214,7 @@ namespace fIRe
                 graphics.DrawImage(bitmap, new Point(0, verticalOffset));
             }
 
+            graph.Dispose();
             return bitmap;
         }
 

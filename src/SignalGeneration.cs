@@ -51,9 +51,18 @@ namespace fIRe {
             return sig;
         }
 
+        // For each order from 2 to 23, the register cells whose XOR feeds the last cell, so that
+        // the sequence repeats only after 2^order - 1 samples.
+        static readonly int[][] mlsFeedbackTaps = {
+            null, null, new[] { 0, 1 }, new[] { 0, 1 }, new[] { 0, 1 }, new[] { 0, 2 }, new[] { 0, 1 }, new[] { 0, 1 },
+            new[] { 0, 1, 2, 7 }, new[] { 0, 4 }, new[] { 0, 3 }, new[] { 0, 2 }, new[] { 0, 1, 2, 8 }, new[] { 0, 1, 2, 5 },
+            new[] { 0, 1, 2, 12 }, new[] { 0, 1 }, new[] { 0, 1, 3, 12 }, new[] { 0, 3 }, new[] { 0, 7 }, new[] { 0, 1, 2, 5 },
+            new[] { 0, 3 }, new[] { 0, 2 }, new[] { 0, 1 }, new[] { 0, 5 },
+        };
+
         public static double[] generateMLS(int sequenceLength, double amplitude = 1.0, bool zeroMean = false) {
-            // Order is log2 of the requested length rounded up, and the output has period =
-            // 2^order samples; e.g. 1000 gives order 10 and 1024 samples. A power of two gives
+            // Order is log2 of the requested length rounded up, and the output is 2^order
+            // samples long; e.g. 1000 gives order 10 and 1024 samples. A power of two gives
             // exactly that length, and a length of 1 gives order 0.
             var order = (int)Math.Ceiling(((1.0 * Math.Log10(sequenceLength) / Math.Log10(2.0))));
             var period = (int)Math.Pow(2.0, order);
@@ -68,9 +77,12 @@ namespace fIRe {
             }
             // generate MSL sequence
             for (int i = 0; i < period; i++) {
-                // Feedback uses only the first two register cells; this loop indexes cell 1, so
-                // order must be at least 2.
-                var z = initialRegister[0] ^ initialRegister[1];
+                // Feedback XORs the cells that mlsFeedbackTaps lists for this order, so order must be
+                // at least 2.
+                var z = 0;
+                foreach (var tap in mlsFeedbackTaps[order]) {
+                    z ^= initialRegister[tap];
+                }
                 var temporary = initialRegister[0]; // al-gorithm has XOR reverse as well as rotate reverse
                 for (int j = 0; j < (initialRegister.Length - 1); j++) // bitshift right
                 {

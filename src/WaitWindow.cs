@@ -26,6 +26,8 @@ namespace fIRe {
             label.Height = Height;
             label.TextAlign = ContentAlignment.MiddleCenter;
             label.Font = new Font(FontFamily.GenericMonospace, 11, FontStyle.Bold);
+            // The label does not dispose a font it was given, so the window does.
+            Disposed += (s, e) => label.Font.Dispose();
             label.ForeColor = Color.White;
             Controls.Add(label);
             Cursor = Cursors.WaitCursor;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -231,8 +232,7 @@ namespace fIRe
 			/* Normalize it if requested to do so */
 			if (normalize)
 			{
-				// If every sample is zero, peak stays 0 and the factor becomes infinity, so the
-				// samples become NaN.
+				// If every sample is zero, peak stays 0 and the factor is 1, so the silence is kept.
 				double peak = 0.0;
 				foreach (var channel in _wave.channels)
 				{
@@ -241,7 +241,7 @@ namespace fIRe
 						peak = Math.Max(peak, Math.Abs(sample));
 					}
 				}
-				double normalizationFactor = 1.0 / peak;
+				double normalizationFactor = peak > 0.0 ? 1.0 / peak : 1.0;
 				foreach (var channel in _wave.channels)
 				{
 					for (int i = 0; i < channel.Length; i++)
@@ -467,8 +467,8 @@ namespace fIRe
 				return false;
 			}
 
-			// The fmt fields are read right after the fmt header, assuming a 16-byte body. A
-			// larger fmt chunk would misalign the subchunk2 read that follows.
+			// The fmt fields are read right after the fmt header; the rest of a body larger than
+			// 16 bytes is skipped before the subchunk2 read that follows.
 			i2 = i1;
 			for (; i1 < i2 + _wave.header._audioFormat.Length;   i1++) { _wave.header._audioFormat[i1 - i2]   = rawData[i1]; }
 			i2 = i1;
@@ -481,6 +481,7 @@ namespace fIRe
 			for (; i1 < i2 + _wave.header._blockAlign.Length;    i1++) { _wave.header._blockAlign[i1 - i2]    = rawData[i1]; }
 			i2 = i1;
 			for (; i1 < i2 + _wave.header._bitsPerSample.Length; i1++) { _wave.header._bitsPerSample[i1 - i2] = rawData[i1]; }
+			i1 += BitConverter.ToInt32(_wave.header._subchunk1Size, 0) - 16;
 			i2 = i1;
 			for (; i1 < i2 + _wave.header._subchunk2ID.Length;   i1++) { _wave.header._subchunk2ID[i1 - i2]   = rawData[i1]; }
 			i2 = i1;
@@ -676,7 +677,7 @@ namespace fIRe
 						pythonFile.WriteLine("_channel" + i.ToString() + " = [");
 						for (int j = 0; j < _wave.audioLength; j++)
 						{
-							pythonFile.WriteLine("  " + _wave.channels[i][j].ToString() + ",");
+							pythonFile.WriteLine("  " + _wave.channels[i][j].ToString(CultureInfo.InvariantCulture) + ",");
 						}
 						pythonFile.WriteLine("]\n");
 					}
@@ -767,7 +768,7 @@ namespace fIRe
 					lines[lines.Length - 1] = "    plot.grid(1); plot.xlabel('Time [s]'); plot.ylabel('Amplitude [.]'); plot.show()";
 					for (int i = 0; i < signal.audioLength; i++)
 					{
-						lines[i + 2] = signal.channels[c][i].ToString("0.00000000000000000000") + ",";
+						lines[i + 2] = signal.channels[c][i].ToString("0.00000000000000000000", CultureInfo.InvariantCulture) + ",";
 					}
 					if (signal.channels.Count > 1)
 					{

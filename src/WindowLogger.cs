@@ -63,7 +63,11 @@ namespace fIRe
             copyAllText_contextMenuItem = new MenuItem("Copy all text");
             copyAllText_contextMenuItem.Click += (s, e) =>
             {
-                Clipboard.SetText(logTextBox.Text);
+                // Clipboard.SetText rejects an empty string, so an empty log copies nothing.
+                if (logTextBox.Text.Length > 0)
+                {
+                    Clipboard.SetText(logTextBox.Text);
+                }
             };
 
             bringToFrontNewMessage_contextMenuItem = new MenuItem("Bring to front with new messages") { Checked = true };
@@ -135,17 +139,21 @@ namespace fIRe
             newLogString += "\r\n";
             if (callerID != "")
                 newLogString += callerID + "\r\n";
-            newLogString += now.ToString("[MM/dd/yyyy hh:mm:ss] ");
+            newLogString += now.ToString("[MM/dd/yyyy HH:mm:ss] ");
             newLogString += newLogEntry;
             newLogString += "\r\n";
             int i;
-            for (i = 0; i < newLogMessages.Length; i++)
+            // Callers on several threads would otherwise find the same free slot.
+            lock (newLogMessages)
             {
-                if (newLogMessages[i].used == false)
+                for (i = 0; i < newLogMessages.Length; i++)
                 {
-                    newLogMessages[i].message = newLogString;
-                    newLogMessages[i].used = true;
-                    break;
+                    if (newLogMessages[i].used == false)
+                    {
+                        newLogMessages[i].message = newLogString;
+                        newLogMessages[i].used = true;
+                        break;
+                    }
                 }
             }
         }

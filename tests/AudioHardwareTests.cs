@@ -48,6 +48,8 @@ namespace fIRe.Tests
         public void PlayAndRecordGivesTheSignalBack()
         {
             var device = Device();
+            // A stop asked of an earlier stream does not end this one.
+            AudioHardware.StopStreaming();
             // Pre-roll, signal and post-roll, as the Recorder composes them.
             double[] mls = SignalGeneration.generateMLS(8192, 0.5);
             var composed = new double[4800 + mls.Length + 24000];

@@ -140,6 +140,7 @@ namespace fIRe.Tests
             var inputs = get<ListBox>("listBox_processor_inputFiles");
             Assert.Equal(new object[] { file }, inputs.Items.Cast<object>());
             Assert.Same(get<TabPage>("tabPage_IR_processor"), get<TabControl>("tabControl_mainWindow").SelectedTab);
+            Assert.Equal("PCM 24 bit", get<ComboBox>("comboBox_output_format_resolution").Text);
 
             inputs.SelectedIndex = 0;
             string info = get<Label>("label_infoTab").Text;

@@ -33,6 +33,14 @@ namespace fIRe.Tests
             Assert.Contains(0.0, mls);
             Assert.Contains(0.5, mls);
             Assert.InRange(SignalGeneration.generateMLS(1000, 1.0, true).Sum(), -1e-9, 1e-9);
+
+            // Over its 1023-sample period, a maximal-length sequence of +-1 differs from each of its
+            // shifts in one place more than it agrees with it.
+            var bipolar = mls.Take(1023).Select(v => v == 0.5 ? 1 : -1).ToArray();
+            for (int shift = 1; shift < 1023; shift++)
+            {
+                Assert.Equal(-1, Enumerable.Range(0, 1023).Sum(i => bipolar[i] * bipolar[(i + shift) % 1023]));
+            }
         }
 
         [Fact]

@@ -1,5 +1,8 @@
 using System;
+using System.Globalization;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using Xunit;
 
 namespace fIRe.Tests
@@ -53,6 +56,48 @@ namespace fIRe.Tests
                 {
                     Assert.InRange(loaded.channels[c][i] - original.channels[c][i], -tolerance, tolerance);
                 }
+            }
+        }
+
+        [Fact]
+        public void LongerFormatChunksLoadAndNormalisedSilenceStaysSilent()
+        {
+            var original = sine(300, 44100, 1000, 2);
+            string file = tempFile("x.wav");
+            Assert.True(Wave.saveToWavFile(file, original, Wave.PCMFormat.PCM_16));
+
+            // The same file with an 18-byte fmt chunk, as some tools write it: a zero extension
+            // size after the 16 bytes of the format.
+            var bytes = File.ReadAllBytes(file);
+            var longer = bytes.Take(36).Concat(new byte[2]).Concat(bytes.Skip(36)).ToArray();
+            longer[16] = 18;
+            BitConverter.GetBytes(BitConverter.ToInt32(longer, 4) + 2).CopyTo(longer, 4);
+            File.WriteAllBytes(file, longer);
+            Assert.True(Wave.loadFromFile(file, out var loaded));
+            Assert.Equal(300, loaded.audioLength);
+            Assert.Equal(original.channels[1][7], loaded.channels[1][7], 4);
+
+            // Normalising silence leaves it silent.
+            var silence = sine(100, 8000, 0);
+            Assert.True(Wave.saveToWavFile(file, silence, Wave.PCMFormat.PCM_16, true, true));
+            Assert.True(Wave.loadFromFile(file, out var loadedSilence));
+            Assert.All(loadedSilence.channels[0], v => Assert.Equal(0.0, v));
+        }
+
+        [Fact]
+        public void ScriptExportWritesOneNumberPerSampleUnderACommaLocale()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                string file = tempFile("x.py");
+                Assert.True(Wave.saveToPythonFile(file, sine(20, 8000, 440)));
+                Assert.All(File.ReadAllLines(file).Skip(2).Take(20), line => Assert.Matches(@"^-?\d+\.\d+,$", line));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
 
