@@ -126,7 +126,7 @@ namespace fIRe
             this.toolStripSplitButton_recordings_save.Name = "toolStripSplitButton_recordings_save";
             this.toolStripSplitButton_recordings_save.Size = new System.Drawing.Size(47, 22);
             this.toolStripSplitButton_recordings_save.Text = "Save";
-            this.toolStripSplitButton_recordings_save.ButtonClick += new System.EventHandler(this.toolStripSplitButton1_ButtonClick);
+            this.toolStripSplitButton_recordings_save.ButtonClick += new System.EventHandler(this.toolStripSplitButton_recordings_save_ButtonClick);
             // 
             // toolStripMenuItem_recorder_autoSave
             // 
@@ -549,7 +549,7 @@ namespace fIRe
             this.addNewPathToolStripMenuItem.Name = "addNewPathToolStripMenuItem";
             this.addNewPathToolStripMenuItem.Size = new System.Drawing.Size(192, 22);
             this.addNewPathToolStripMenuItem.Text = "Add new pre-master path";
-            this.addNewPathToolStripMenuItem.Click += new System.EventHandler(this.asdToolStripMenuItem_Click);
+            this.addNewPathToolStripMenuItem.Click += new System.EventHandler(this.addNewPathToolStripMenuItem_Click);
             // 
             // removePathToolStripMenuItem
             // 

@@ -707,7 +707,7 @@ namespace fIRe
             }
         }
 
-        private void asdToolStripMenuItem_Click(object sender, EventArgs e)
+        private void addNewPathToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TabPage newTabPage = new TabPage();
 
@@ -759,7 +759,7 @@ namespace fIRe
             updatePlots();
         }
 
-        private void recipesTabControl_TabIndexChanged(object sender, EventArgs e)
+        private void recipesTabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Forces the controls pages to follow the list on the newly selected tab. A null
             // EventArgs is passed.

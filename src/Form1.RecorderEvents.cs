@@ -366,16 +366,16 @@ namespace fIRe
 
         /////////////////////////////////////////////
         // Plotting
-        private void splitContainer3_Panel1_Paint(object sender,
-                                                  PaintEventArgs e)
+        private void splitContainer_recorder_Panel1_Paint(object sender,
+                                                          PaintEventArgs e)
         {
             // Under Mono a panel reads 0 wide while its tab is hidden, so a plot drawn then is
             // drawn again at the panel's size.
             updateRecordingWaveformPlot(recordingWaveformPlotter.getLastBitmap()?.Width != splitContainer_recorder.Panel1.Width);
         }
 
-        private void splitContainer3_Panel2_Paint(object sender,
-                                                  PaintEventArgs e)
+        private void splitContainer_recorder_Panel2_Paint(object sender,
+                                                          PaintEventArgs e)
         {
             updateRecordingSpectraPlot(recordingSpectrumPlotter.getLastBitmap()?.Width != splitContainer_recorder.Panel2.Width);
         }
@@ -511,8 +511,8 @@ namespace fIRe
 
         /////////////////////////////
         // WAVEFORM - Mouse actions on the plot
-        private void splitContainer3_Panel1_MouseMove(object sender,
-                                                      MouseEventArgs e)
+        private void splitContainer_recorder_Panel1_MouseMove(object sender,
+                                                              MouseEventArgs e)
         {
             PointF plot = recordingWaveformPlotter.mapPixelCoordinatesToAxes(e.Location.X, e.Location.Y);
 
@@ -521,16 +521,16 @@ namespace fIRe
             toolStripStatusLabel_plotCoordinates.Text = text;
         }
 
-        private void splitContainer3_Panel1_MouseLeave(object sender,
-                                                       EventArgs e)
+        private void splitContainer_recorder_Panel1_MouseLeave(object sender,
+                                                               EventArgs e)
         {
             toolStripStatusLabel_plotCoordinates.Text = "";
         }
 
         /////////////////////////////
         // SPECTRA - Mouse actions on the plot
-        private void splitContainer3_Panel2_MouseMove(object sender,
-                                                      MouseEventArgs e)
+        private void splitContainer_recorder_Panel2_MouseMove(object sender,
+                                                              MouseEventArgs e)
         {
             PointF plot = recordingSpectrumPlotter.mapPixelCoordinatesToAxes(e.Location.X, e.Location.Y);
 
@@ -539,8 +539,8 @@ namespace fIRe
             toolStripStatusLabel_plotCoordinates.Text = text;
         }
 
-        private void splitContainer3_Panel2_MouseLeave(object sender,
-                                                       EventArgs e)
+        private void splitContainer_recorder_Panel2_MouseLeave(object sender,
+                                                               EventArgs e)
         {
             toolStripStatusLabel_plotCoordinates.Text = "";
         }
@@ -680,8 +680,8 @@ namespace fIRe
         }
 
         // The plot should be fitted when resizing the window
-        private void splitContainer3_Panel1_Resize(object sender,
-                                                   EventArgs e)
+        private void splitContainer_recorder_Panel1_Resize(object sender,
+                                                           EventArgs e)
         {
             updateRecordingWaveformPlot(true);
         }
@@ -728,8 +728,8 @@ namespace fIRe
             recordingSpectrumPlotter.copyImageToClipboard();
         }
 
-        private void splitContainer3_Panel2_Resize(object sender,
-                                                   EventArgs e)
+        private void splitContainer_recorder_Panel2_Resize(object sender,
+                                                           EventArgs e)
         {
             updateRecordingSpectraPlot(true);
         }
@@ -920,8 +920,8 @@ namespace fIRe
             textBox_saveRecording_directory.Text = files[0];
         }
 
-        private void toolStripSplitButton1_ButtonClick(object sender,
-                                                       EventArgs e)
+        private void toolStripSplitButton_recordings_save_ButtonClick(object sender,
+                                                                      EventArgs e)
         {
             saveRecordedData();
         }
