@@ -133,7 +133,7 @@ namespace fIRe
             this.toolStripMenuItem_recorder_autoSave.Name = "toolStripMenuItem_recorder_autoSave";
             this.toolStripMenuItem_recorder_autoSave.Size = new System.Drawing.Size(126, 22);
             this.toolStripMenuItem_recorder_autoSave.Text = "Auto save";
-            this.toolStripMenuItem_recorder_autoSave.Click += new System.EventHandler(this.autoSaveToolStripMenuItem_Click);
+            this.toolStripMenuItem_recorder_autoSave.Click += new System.EventHandler(this.toolStripMenuItem_recorder_autoSave_Click);
             // 
             // panel37
             // 

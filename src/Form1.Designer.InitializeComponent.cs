@@ -948,7 +948,7 @@ namespace fIRe {
             addDeltaToInputToolStripMenuItem.Size = new System.Drawing.Size(167, 22);
             addDeltaToInputToolStripMenuItem.Text = "OK";
             addDeltaToInputToolStripMenuItem.TextDirection = ToolStripTextDirection.Horizontal;
-            addDeltaToInputToolStripMenuItem.Click += addDeltaSignalToolStripMenuItem_Click;
+            addDeltaToInputToolStripMenuItem.Click += addDeltaToInputToolStripMenuItem_Click;
             // 
             // panel1
             // 

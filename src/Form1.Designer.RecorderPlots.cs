@@ -18,8 +18,8 @@ namespace fIRe {
             blender_inputFiles_listBox.Size = new System.Drawing.Size(251, 192);
             blender_inputFiles_listBox.TabIndex = 0;
             blender_inputFiles_listBox.DrawItem += new System.Windows.Forms.DrawItemEventHandler(blender_inputFiles_listBox_DrawItem);
-            blender_inputFiles_listBox.DragDrop += new System.Windows.Forms.DragEventHandler(blender_inputFiles_checkedListBox_DragDrop);
-            blender_inputFiles_listBox.DragEnter += new System.Windows.Forms.DragEventHandler(blender_inputFiles_checkedListBox_DragEnter);
+            blender_inputFiles_listBox.DragDrop += new System.Windows.Forms.DragEventHandler(blender_inputFiles_listBox_DragDrop);
+            blender_inputFiles_listBox.DragEnter += new System.Windows.Forms.DragEventHandler(blender_inputFiles_listBox_DragEnter);
             tabPage_recorder.Controls.Add((System.Windows.Forms.Control)splitContainer_recorder);
             tabPage_recorder.Controls.Add((System.Windows.Forms.Control)panel19);
             tabPage_recorder.Location = new System.Drawing.Point(4, 22);

@@ -98,7 +98,7 @@ namespace fIRe
 
 
         // toolstrip button - remove selected recipe item
-        private void toolStripButton_recipeList_remove_click(object sender, EventArgs e)
+        private void removeItemToolStripMenuItem_Click(object sender, EventArgs e)
         {
             // If nothing is selected, SelectedItem is null and nothing is removed, but the pages
             // and plots are still refreshed.
@@ -107,7 +107,7 @@ namespace fIRe
             updatePlots();
         }
         // toolstrip button - duplicate selected recipe item
-        private void toolStripButton_recipeList_duplicate_click(object sender, EventArgs e)
+        private void duplicateToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ListBox recipeListBox = getCurrentRecipePathListBox();
             if (recipeListBox.SelectedIndex >= 0 && (RecipeItem)recipeListBox.SelectedItem != null)
@@ -124,7 +124,7 @@ namespace fIRe
             }
         }
         // toolstrip button - move selected recipe item one up
-        private void toolStripButton_recipeList_moveUp_click(object sender, EventArgs e)
+        private void moveUpToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ListBox recipeListBox = getCurrentRecipePathListBox();
             if (recipeListBox.SelectedIndex > 0 && (RecipeItem)recipeListBox.SelectedItem != null)
@@ -150,7 +150,7 @@ namespace fIRe
             }
         }
         // toolstrip button - move selected recipe item one down
-        private void toolStripButton_recipeList_moveDown_click(object sender, EventArgs e)
+        private void moveDownToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ListBox recipeListBox = getCurrentRecipePathListBox();
             if (recipeListBox.SelectedIndex >= 0 && (RecipeItem)recipeListBox.SelectedItem != null)
@@ -410,7 +410,7 @@ namespace fIRe
             return null;
         }
 
-        private void toolStripButton_recipe_remove_all_Click(object sender, EventArgs e)
+        private void removeAllToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             getCurrentRecipePathListBox().Items.Clear();
             updateControlsPagesFromSelectedRecipeItem();
@@ -771,7 +771,7 @@ namespace fIRe
             updateConvolutionFromFilesListBox();
         }
         
-        private void addDeltaSignalToolStripMenuItem_Click(object sender, EventArgs e)
+        private void addDeltaToInputToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int sampleRate;
             if (!int.TryParse(generateDeltaSamplerateToolStripTextBox.Text, out sampleRate))

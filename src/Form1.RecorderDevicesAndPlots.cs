@@ -12,7 +12,7 @@ namespace fIRe
 	{
 		#region Signals blender (waveform composer)
 
-		private void blender_inputFiles_checkedListBox_DragEnter(object sender, DragEventArgs e)
+		private void blender_inputFiles_listBox_DragEnter(object sender, DragEventArgs e)
 		{
 			if (e.Data.GetDataPresent(DataFormats.FileDrop))
 			{
@@ -73,7 +73,7 @@ namespace fIRe
 			return anyAdded;
 		}
 
-		private void blender_inputFiles_checkedListBox_DragDrop(object sender, DragEventArgs e)
+		private void blender_inputFiles_listBox_DragDrop(object sender, DragEventArgs e)
 		{
 			string[] filenames = (string[])e.Data.GetData(DataFormats.FileDrop, false);
 

@@ -926,8 +926,8 @@ namespace fIRe
             saveRecordedData();
         }
 
-        private void autoSaveToolStripMenuItem_Click(object sender,
-                                                     EventArgs e)
+        private void toolStripMenuItem_recorder_autoSave_Click(object sender,
+                                                               EventArgs e)
         {
             toolStripMenuItem_recorder_autoSave.Checked = !toolStripMenuItem_recorder_autoSave.Checked;
         }

@@ -446,7 +446,7 @@ namespace fIRe {
             updatePlots();
         }
 
-        private void button_run_Click(object sender, EventArgs e) {
+        private void irProcessor_run_toolStripButton_Click(object sender, EventArgs e) {
             // The run is synchronous, so the user cannot change inputs or the recipe while
             // processFiles uses them. The main tab control stays enabled: a disabled parent would
             // make every pre-master path's list, and so the path, read as disabled.
