@@ -1,7 +1,7 @@
 namespace fIRe {
     public partial class Form1 : System.Windows.Forms.Form {
         private void InitializeComponentPart4() {
-            System.ComponentModel.ComponentResourceManager a = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Form1));
             splitContainer2.Panel1.Controls.Add((System.Windows.Forms.Control)blender_inputFiles_listBox);
             splitContainer2.Size = new System.Drawing.Size(843, 602);
             splitContainer2.SplitterDistance = 279;
@@ -82,7 +82,7 @@ namespace fIRe {
             this.toolStripSeparator17,
             this.toolStripMenuItem_recorder_waveform_quickRender});
             toolStripDropDownButton3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-            toolStripDropDownButton3.Image = ((System.Drawing.Image)(a.GetObject("toolStripDropDownButton3.Image")));
+            toolStripDropDownButton3.Image = ((System.Drawing.Image)(resources.GetObject("toolStripDropDownButton3.Image")));
             toolStripDropDownButton3.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolStripDropDownButton3.Name = "toolStripDropDownButton3";
             toolStripDropDownButton3.Size = new System.Drawing.Size(75, 19);
@@ -202,7 +202,7 @@ namespace fIRe {
             toolStripDropDownButton_recorder_waveform_legend.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             toolStripDropDownButton_recorder_waveform_legend.Enabled = false;
             toolStripDropDownButton_recorder_waveform_legend.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-            toolStripDropDownButton_recorder_waveform_legend.Image = ((System.Drawing.Image)(a.GetObject("toolStripDropDownButton_recorder_waveform_legend.Image")));
+            toolStripDropDownButton_recorder_waveform_legend.Image = ((System.Drawing.Image)(resources.GetObject("toolStripDropDownButton_recorder_waveform_legend.Image")));
             toolStripDropDownButton_recorder_waveform_legend.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolStripDropDownButton_recorder_waveform_legend.Name = "toolStripDropDownButton_recorder_waveform_legend";
             toolStripDropDownButton_recorder_waveform_legend.Size = new System.Drawing.Size(56, 19);
@@ -234,7 +234,7 @@ namespace fIRe {
             toolStripButton_recorder_singleShot.BackgroundImageLayout = System.Windows.Forms.ImageLayout.None;
             toolStripButton_recorder_singleShot.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             toolStripButton_recorder_singleShot.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            toolStripButton_recorder_singleShot.Image = ((System.Drawing.Image)(a.GetObject("toolStripButton_recorder_singleShot.Image")));
+            toolStripButton_recorder_singleShot.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_recorder_singleShot.Image")));
             toolStripButton_recorder_singleShot.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolStripButton_recorder_singleShot.Margin = new System.Windows.Forms.Padding(5, 1, 0, 2);
             toolStripButton_recorder_singleShot.Name = "toolStripButton_recorder_singleShot";
@@ -245,7 +245,7 @@ namespace fIRe {
             toolStripButton_recording_continuous.BackColor = System.Drawing.Color.Gold;
             toolStripButton_recording_continuous.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             toolStripButton_recording_continuous.Font = new System.Drawing.Font("Segoe UI", 9F, System.Drawing.FontStyle.Bold);
-            toolStripButton_recording_continuous.Image = ((System.Drawing.Image)(a.GetObject("toolStripButton_recording_continuous.Image")));
+            toolStripButton_recording_continuous.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButton_recording_continuous.Image")));
             toolStripButton_recording_continuous.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolStripButton_recording_continuous.Margin = new System.Windows.Forms.Padding(5, 1, 0, 2);
             toolStripButton_recording_continuous.Name = "toolStripButton_recording_continuous";
@@ -278,7 +278,7 @@ namespace fIRe {
             this.toolStripSeparator22,
             this.toolStripMenuItem_recorder_spectrum_quickRenderlessPrecise});
             toolStripDropDownButton5.Font = new System.Drawing.Font("Microsoft Sans Serif", 8F);
-            toolStripDropDownButton5.Image = ((System.Drawing.Image)(a.GetObject("toolStripDropDownButton5.Image")));
+            toolStripDropDownButton5.Image = ((System.Drawing.Image)(resources.GetObject("toolStripDropDownButton5.Image")));
             toolStripDropDownButton5.ImageTransparentColor = System.Drawing.Color.Magenta;
             toolStripDropDownButton5.Name = "toolStripDropDownButton5";
             toolStripDropDownButton5.Size = new System.Drawing.Size(75, 19);
