@@ -674,7 +674,7 @@ namespace fIRe
 				// 0.1, amplitudes are scaled by 1000 so tick labels stay readable; axis limits and
 				// data must use the same scale.
 				bool displayInMs = plotXMax_Seconds < 1.2f;
-				bool displayIn_x1000 = (((float)plotYMax - (float)plotYMin) / 13) < 0.1f;
+				bool displayIn_x1000 = ((plotYMax - plotYMin) / 13) < 0.1f;
 
 				recordingWaveformPlotter.setYAxisPrecissionString(displayIn_x1000? "0.0" : "0.00");
 				recordingWaveformPlotter.setXAxisPrecissionString(displayInMs ? "0.0" : "0.00");
@@ -702,7 +702,7 @@ namespace fIRe
 					double[] recSigSamps = new double[lastRecordedSignals[i].samples.Length];
 					for (int c = 0; c < recSigSamps.Length; c++)
 					{
-						recSigSamps[c] = (displayInMs ? 1000d : 1) * c / (double)lastRecordedSignals[i].sampleRate;
+						recSigSamps[c] = (displayInMs ? 1000d : 1) * c / lastRecordedSignals[i].sampleRate;
 					}
 					Ys.Add(recSigSamps);
 
