@@ -23,7 +23,7 @@ namespace fIRe
         {
             var bufferGraphics = this.panel_plotWaveform.CreateGraphics();
 
-            bool showAdvancedLabels = true;
+            bool clearPlot = true;
 
             double minX = 0;
             double maxX = 0;
@@ -293,7 +293,7 @@ namespace fIRe
 
             // If nothing is shown, xValues and yValues stay null and are passed to the plotter as
             // null.
-            this.processorWaveformPlotter.drawCurves(0, this.panel_plotWaveform.Width, this.panel_plotWaveform.Height, xValues, yValues, showAdvancedLabels, (isXinSeconds ? "Time [s]" : "Time [ms]"), (isYsmall ? "Amplitude [.] x1000" : "Amplitude [.]"), "", this.toolStripMenuItem_waveform_thickTraces.Checked ? this.thickTraceSize : this.thinTraceSize, this.toolStripMenuItem_waveform_antialiasing.Checked, true, bufferGraphics, this.useSplinePlotDataToolStripMenuItem.Checked, false, null);
+            this.processorWaveformPlotter.drawCurves(0, this.panel_plotWaveform.Width, this.panel_plotWaveform.Height, xValues, yValues, clearPlot, (isXinSeconds ? "Time [s]" : "Time [ms]"), (isYsmall ? "Amplitude [.] x1000" : "Amplitude [.]"), "", this.toolStripMenuItem_waveform_thickTraces.Checked ? this.thickTraceSize : this.thinTraceSize, this.toolStripMenuItem_waveform_antialiasing.Checked, true, bufferGraphics, this.useSplinePlotDataToolStripMenuItem.Checked, false, null);
             bufferGraphics.Dispose();
             
             

@@ -498,7 +498,7 @@ namespace fIRe {
         }
 
         private void updateSpectrumPlot() {
-            bool linearFreqAxis = false;
+            bool simplifiedFrequencyResponse = false;
 
             List<string> legendStrings = new List<string>();
 
@@ -520,7 +520,7 @@ namespace fIRe {
                     if (w != null) {
                         for (int ch = 0; ch < w.channels.Count; ch++) {
                             Calculations.FrequencyResponse spectrum = new Calculations().calculateFFT(w.channels[ch], w.header.sampleRate,
-                                linearFreqAxis, spectrumPlot_smoothTracesToolStripMenuItem.Checked,
+                                simplifiedFrequencyResponse, spectrumPlot_smoothTracesToolStripMenuItem.Checked,
                                 unwrapPhaseToolStripMenuItem.Checked, phaseInDegreesToolStripMenuItem.Checked
                                 );
                             if (spectrum != null) {
@@ -580,7 +580,7 @@ namespace fIRe {
                 for (int w = 0; w < processedAudios.Count; w++) {
                     for (int ch = 0; ch < processedAudios[w].channels.Count; ch++) {
                         Calculations.FrequencyResponse spectrum = new Calculations().calculateFFT(processedAudios[w].channels[ch], processedAudios[w].header.sampleRate,
-                            linearFreqAxis, spectrumPlot_smoothTracesToolStripMenuItem.Checked,
+                            simplifiedFrequencyResponse, spectrumPlot_smoothTracesToolStripMenuItem.Checked,
                             unwrapPhaseToolStripMenuItem.Checked, phaseInDegreesToolStripMenuItem.Checked
                             );
                         if (spectrum != null) {
@@ -631,8 +631,8 @@ namespace fIRe {
             }
 
             System.Drawing.Graphics gr = panel_plotSpectrum.CreateGraphics();
-            bool refreshNow = true;
-            bool userChosenRange = false;
+            bool showLogo = true;
+            bool invalidUserRange = false;
 
             if (!spectrumPlot_autoZoomMenuItem.Checked) {
                 float tmp1;
@@ -640,21 +640,21 @@ namespace fIRe {
                 // auto-computed limits are used. They are then written back, which replaces the
                 // bad text.
                 if (!float.TryParse(toolStripTextBox_spectrum_minX.Text, out tmp1)) {
-                    userChosenRange = true;
+                    invalidUserRange = true;
                 }
                 float tmp2;
                 if (!float.TryParse(toolStripTextBox_spectrum_maxX.Text, out tmp2)) {
-                    userChosenRange = true;
+                    invalidUserRange = true;
                 }
                 float tmp3;
                 if (!float.TryParse(toolStripTextBox_spectrum_minY.Text, out tmp3)) {
-                    userChosenRange = true;
+                    invalidUserRange = true;
                 }
                 float tmp4;
                 if (!float.TryParse(toolStripTextBox_spectrum_maxY.Text, out tmp4)) {
-                    userChosenRange = true;
+                    invalidUserRange = true;
                 }
-                if (!userChosenRange) {
+                if (!invalidUserRange) {
                     minX = tmp1;
                     maxX = tmp2;
                     minY = tmp3;
@@ -662,21 +662,21 @@ namespace fIRe {
                 }
             }
 
-            // minYMargin stays 0, so X limits get no padding. Y gets 10% of its span, or ±1 when
+            // xMargin stays 0, so X limits get no padding. Y gets 10% of its span, or ±1 when
             // the span is under 0.1. For example, a range from -60 to 0 dB becomes -66 to 6.
-            float minYMargin = 0.0f;
-            float maxYMargin = 0.0f;
+            float xMargin = 0.0f;
+            float yMargin = 0.0f;
             if (Math.Abs(maxY - minY) < 0.1) {
-                maxYMargin = 1.0f;
+                yMargin = 1.0f;
             } else {
-                maxYMargin = 0.1f * (float)Math.Abs(maxY - minY);
+                yMargin = 0.1f * (float)Math.Abs(maxY - minY);
             }
 
-            if (spectrumPlot_autoZoomMenuItem.Checked | userChosenRange) {
-                minX -= minYMargin;
-                maxX += minYMargin;
-                minY -= maxYMargin;
-                maxY += maxYMargin;
+            if (spectrumPlot_autoZoomMenuItem.Checked | invalidUserRange) {
+                minX -= xMargin;
+                maxX += xMargin;
+                minY -= yMargin;
+                maxY += yMargin;
 
                 // The TextChanged handlers are detached while the boxes are written so that
                 // toolStripTextBox_minMaxRange_TextChanged does not fire once per box and redraw
@@ -712,7 +712,7 @@ namespace fIRe {
                 spectrumPlot_displayPhaseMenuItem.Checked ? (phaseInDegreesToolStripMenuItem.Checked ? "Phase [deg]" : "Phase [rad]") : "Level [dB]",
                 "",
                 spectrumPlot_thickTracesToolStripMenuItem.Checked ? thickTraceSize : thinTraceSize,
-                spectrumPlot_antialiasingToolStripMenuItem.Checked, refreshNow, gr,
+                spectrumPlot_antialiasingToolStripMenuItem.Checked, showLogo, gr,
                 useSplineSpectrumToolStripMenuItem.Checked, false, null);
             gr.Dispose();
 
