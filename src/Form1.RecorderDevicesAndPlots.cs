@@ -298,10 +298,10 @@ namespace fIRe
 		/// </summary>
 		private void processRecordingsAndUpdatePlots(bool displayPlots = false)
 		{
-			bool spectrumDisplayPhase = false;
+			bool simplifiedFrequencyResponse = false;
 			bool applySlidingWindow = toolStripMenuItem_recorder_spectrum_applySlidingWindow.Checked;
-			bool secondPartOnlyForSpectrumPlot = true;
-			bool logarithmicFrequencyAxis = true;
+			bool unwrapPhase = true;
+			bool phaseInDegrees = true;
 
 			this.Cursor = Cursors.WaitCursor;
 			AudioHardware.getRecordings(out newRecordings);
@@ -421,7 +421,7 @@ namespace fIRe
 								// Spectra are computed only when plots are shown;
 								// lastRecordedSpectra is cleared above in every case, so a run
 								// without display leaves it empty.
-								Calculations.FrequencyResponse fr = new Calculations().calculateFFT(lastRecordedSignals[i2].samples, lastRecordedSignals[i2].sampleRate, spectrumDisplayPhase, applySlidingWindow, secondPartOnlyForSpectrumPlot, logarithmicFrequencyAxis, true);
+								Calculations.FrequencyResponse fr = new Calculations().calculateFFT(lastRecordedSignals[i2].samples, lastRecordedSignals[i2].sampleRate, simplifiedFrequencyResponse, applySlidingWindow, unwrapPhase, phaseInDegrees, true);
 								lastRecordedSpectra.Add(fr);
 								break;
 							}
@@ -590,7 +590,7 @@ namespace fIRe
 
 				toolStripDropDownButton_recorder_waveform_legend.Enabled = true;
 
-				List<double[]> Ys = new List<double[]>();
+				List<double[]> Xs = new List<double[]>();
 				List<double[]> recSigSampsInVolts = new List<double[]>();
 
 				float plotXMax_Seconds = 0;
@@ -699,12 +699,12 @@ namespace fIRe
 							break;
 					}
 
-					double[] recSigSamps = new double[lastRecordedSignals[i].samples.Length];
-					for (int c = 0; c < recSigSamps.Length; c++)
+					double[] recSigTimes = new double[lastRecordedSignals[i].samples.Length];
+					for (int c = 0; c < recSigTimes.Length; c++)
 					{
-						recSigSamps[c] = (displayInMs ? 1000d : 1) * c / lastRecordedSignals[i].sampleRate;
+						recSigTimes[c] = (displayInMs ? 1000d : 1) * c / lastRecordedSignals[i].sampleRate;
 					}
-					Ys.Add(recSigSamps);
+					Xs.Add(recSigTimes);
 
 					if (displayIn_x1000)
 					{
@@ -734,7 +734,7 @@ namespace fIRe
 					}
 				}
 
-				recordingWaveformPlotter.drawCurves(0, splitContainer_recorder.Panel1.Width, splitContainer_recorder.Panel1.Height - 30, Ys, recSigSampsInVolts, true, displayInMs ? "Time [ms]" : "Time [s]", displayIn_x1000 ? "Amplitude [.] x1000" : "Amplitude [.]", "Waveform", toolStripMenuItem_recorder_waveform_plotThickTraces.Checked ? thickTraceSize : thinTraceSize, toolStripMenuItem_recorder_waveform_antialiasingRendering.Checked, true, null, toolStripMenuItem_recorder_waveform_useSmoothingSpline.Checked, false, null);
+				recordingWaveformPlotter.drawCurves(0, splitContainer_recorder.Panel1.Width, splitContainer_recorder.Panel1.Height - 30, Xs, recSigSampsInVolts, true, displayInMs ? "Time [ms]" : "Time [s]", displayIn_x1000 ? "Amplitude [.] x1000" : "Amplitude [.]", "Waveform", toolStripMenuItem_recorder_waveform_plotThickTraces.Checked ? thickTraceSize : thinTraceSize, toolStripMenuItem_recorder_waveform_antialiasingRendering.Checked, true, null, toolStripMenuItem_recorder_waveform_useSmoothingSpline.Checked, false, null);
 				toolStripDropDownButton_recorder_waveform_legend.DropDownItems.Clear();
 				for (int i = 0; i < seriesLabels.Length; i++)
 				{
