@@ -161,8 +161,8 @@ namespace fIRe {
                 comboBox_output_format_resolution.Items.Add(pcmFormat);
             }
             // Selected once the combos are refilled, since clearing them drops the selection.
-            comboBox_output_format_type.SelectedIndex = 0;
-            comboBox_output_format_resolution.SelectedIndex = 2; // PCM 24 bit
+            comboBox_output_format_type.SelectedIndex = (int)AudioFileSaver.AudioFileType.Wav;
+            comboBox_output_format_resolution.SelectedIndex = (int)Wave.PCMFormat.PCM_24;
 
             comboBox_biquadFilter_filterType.Items.Clear();
             foreach (var flt in BiquadFilter._longFilterTypeNames) {
@@ -198,10 +198,10 @@ namespace fIRe {
                     comboBox_saveRecording_wavBitDepth.Items.Add(pcmFormat);
                 }
                 // Index 2 is selected only if the PCM format list is long enough, so a shorter
-                // list does not throw. This matches the "32b float" default used for the processor
+                // list does not throw. This matches the PCM 24 bit default used for the processor
                 // output.
                 if (comboBox_saveRecording_wavBitDepth.Items.Count >= 3) {
-                    comboBox_saveRecording_wavBitDepth.SelectedIndex = 2;
+                    comboBox_saveRecording_wavBitDepth.SelectedIndex = (int)Wave.PCMFormat.PCM_24;
                 }
             }
 
