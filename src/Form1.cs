@@ -209,22 +209,19 @@ namespace fIRe {
             // Every enum value is added boxed as an object. The combo shows each value's name
             // through ToString, and SelectedItem can be cast back to the enum.
             foreach (SignalGeneration.WindowTypes wt in Enum.GetValues(typeof(SignalGeneration.WindowTypes)).Cast<SignalGeneration.WindowTypes>().ToList()) {
-                object type = wt;
-                comboBox_recorder_windowType.Items.Add(type);
+                comboBox_recorder_windowType.Items.Add(wt);
             }
             comboBox_recorder_windowType.SelectedIndex = 0;
 
             comboBox_recorder_noiseType.Items.Clear();
             foreach (SignalGeneration.NoiseType nse in Enum.GetValues(typeof(SignalGeneration.NoiseType)).Cast<SignalGeneration.NoiseType>().ToList()) {
-                object type = nse;
-                comboBox_recorder_noiseType.Items.Add(type);
+                comboBox_recorder_noiseType.Items.Add(nse);
             }
             comboBox_recorder_noiseType.SelectedIndex = 0;
 
             comboBox_recorder_postProcessing_windowType.Items.Clear();
             foreach (SignalGeneration.WindowTypes wt in Enum.GetValues(typeof(SignalGeneration.WindowTypes)).Cast<SignalGeneration.WindowTypes>().ToList()) {
-                object type = wt;
-                comboBox_recorder_postProcessing_windowType.Items.Add(type);
+                comboBox_recorder_postProcessing_windowType.Items.Add(wt);
             }
             comboBox_recorder_postProcessing_windowType.SelectedIndex = 0;
 
