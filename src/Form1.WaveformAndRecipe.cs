@@ -176,7 +176,7 @@ namespace fIRe
 
             // The counter for the "[In n]" / "[Out n]" label prefixes. It counts files, not
             // channels, so the channels of one file share the same number.
-            int trace_label_tmp = 0;
+            int trace_label_number = 0;
 
             if (this.showInputSignals_waveform_ToolStripMenuItem.Checked)
             {
@@ -186,7 +186,7 @@ namespace fIRe
                 {
                     // The counter goes up even for files that fail to load, so the label numbers
                     // follow the position in the selection.
-                    trace_label_tmp++;
+                    trace_label_number++;
                 
 
 
@@ -232,7 +232,7 @@ namespace fIRe
                                 yValues.Add(audioFile.channels[cIdx]);
                             }
                             
-                            trace_label.Add(trace_label_tmp.ToString("[In 0] ") + audioFile.filename + (audioFile.channels.Count > 1 ? (cIdx + 1).ToString(" [Ch: 0]") : ""));
+                            trace_label.Add(trace_label_number.ToString("[In 0] ") + audioFile.filename + (audioFile.channels.Count > 1 ? (cIdx + 1).ToString(" [Ch: 0]") : ""));
                         }
                     }
                 }
@@ -242,12 +242,12 @@ namespace fIRe
             if (this.showOutputSignals_waveform_ToolStripMenuItem.Checked)
             {
                 // Output labels restart at 1, separately from the input numbering.
-                trace_label_tmp = 0;
+                trace_label_number = 0;
 
 
                 foreach (var output in this.processedAudios)
                 {
-                    trace_label_tmp++;
+                    trace_label_number++;
 
 
                     for (int cIdx = 0; cIdx < output.channels.Count; cIdx++)
@@ -284,7 +284,7 @@ namespace fIRe
 
                         // Labels are added in the same order as the traces, so label index i
                         // matches trace i and its palette colour below.
-                        trace_label.Add(trace_label_tmp.ToString("[Out 0] ") + output.filename + (output.channels.Count > 1 ? (cIdx + 1).ToString(" [Ch: 0]") : ""));
+                        trace_label.Add(trace_label_number.ToString("[Out 0] ") + output.filename + (output.channels.Count > 1 ? (cIdx + 1).ToString(" [Ch: 0]") : ""));
                     }
                 }
             }
