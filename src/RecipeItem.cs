@@ -62,7 +62,7 @@ namespace fIRe
                     // The defaults that Form1 gives the Save page: the working directory and
                     // resolution index 2.
                     saver.saveFilePath = Directory.GetCurrentDirectory();
-                    saver.pcmFormat = (Wave.PCMFormat)2;
+                    saver.pcmFormat = Wave.PCMFormat.PCM_24;
                     processingItemObject = saver;
                     break;
                 case RecipeItemType.ReSampler:
