@@ -311,7 +311,7 @@ namespace fIRe
 
             // The unmanaged copy is a snapshot taken once here; the callback reads the static
             // struct, not this memory.
-            _callbackDataPointer = Marshal.AllocHGlobal((int)Marshal.SizeOf(_testToneCallbackData));
+            _callbackDataPointer = Marshal.AllocHGlobal(Marshal.SizeOf(_testToneCallbackData));
             Marshal.StructureToPtr(_testToneCallbackData, _callbackDataPointer, false);
 
             PaStreamParameters? inparam = null;
@@ -712,7 +712,7 @@ namespace fIRe
             // statically allocate the unmanaged callback structure
             if (_playbackCallbackDataPointer == IntPtr.Zero)
             {
-                _playbackCallbackDataPointer = Marshal.AllocHGlobal((int)Marshal.SizeOf(_playbackCallbackData));
+                _playbackCallbackDataPointer = Marshal.AllocHGlobal(Marshal.SizeOf(_playbackCallbackData));
                 Marshal.StructureToPtr(_playbackCallbackData, _playbackCallbackDataPointer, false);
             }
 

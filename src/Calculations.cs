@@ -120,7 +120,7 @@ namespace fIRe
                 // The 1e-10 floor keeps Log10 finite for zero-magnitude bins, giving -200 dB
                 // instead of negative infinity.
                 response.module[i / 2] = 20.0 * Math.Log10(Math.Sqrt(inputBuffer[i] * inputBuffer[i] + inputBuffer[i + 1] * inputBuffer[i + 1]) + Math.Pow(10.0, -10.0)); //in dB
-                response.phase[i / 2] = Math.Atan2((double)inputBuffer[i + 1], inputBuffer[i]);
+                response.phase[i / 2] = Math.Atan2(inputBuffer[i + 1], inputBuffer[i]);
             }
             if (unwrapPhase)
             {
@@ -168,8 +168,8 @@ namespace fIRe
                         numberOfPoints = refMaxSmoothingPoints;
                     }
 
-                    int lowLimit = i - (int)numberOfPoints / 2 >= 0 ? i - (int)numberOfPoints / 2 : 0;
-                    int highLimit = i + (int)numberOfPoints / 2 < response.module.Length ? i + (int)numberOfPoints / 2 : response.module.Length - 1;
+                    int lowLimit = i - numberOfPoints / 2 >= 0 ? i - numberOfPoints / 2 : 0;
+                    int highLimit = i + numberOfPoints / 2 < response.module.Length ? i + numberOfPoints / 2 : response.module.Length - 1;
                     // The window is clipped at both array ends and the divisor recomputed, so edge
                     // bins average only the points that exist.
                     numberOfPoints = highLimit - lowLimit + 1;

@@ -14,7 +14,7 @@ namespace fIRe {
                 double w2 = 2 * Math.PI * f2;
                 sig = new double[(int)(lengthSeconds * sampleRate)];
                 for (int i = 0; i < sig.Length; i++) {
-                    double t = i / (double)sampleRate;
+                    double t = i / sampleRate;
                     // Phase is the integral of a frequency rising linearly from f1 at t=0 to f2 at
                     // t=lengthSeconds; e.g. f1=20, f2=20000, length 10 s gives 20 Hz at the start
                     // and 10010 Hz at 5 s.
@@ -32,7 +32,7 @@ namespace fIRe {
                 double logEnd = Math.Log(f2);
                 double phase = 0.0;
                 for (int i = 0; i < numSamples; i++) {
-                    double t = i / (double)sampleRate;
+                    double t = i / sampleRate;
                     double logTime;
                     if (sweepStyle == SweepStyle.Logarithmic) {
                         logTime = logStart + (logEnd - logStart) * t / lengthSeconds;

@@ -653,13 +653,13 @@ namespace fIRe
 						// subtracting 2^bits when the top bit is set. For example, 0xFFFF at 16
 						// bits becomes -1.
 						if (signedInteger >= (long)Math.Pow(2, _wave.header.bitsPerSample - 1)) { signedInteger = signedInteger - (long)Math.Pow(2, _wave.header.bitsPerSample); }
-						_wave.channels[j][i4] = signedInteger / (double)Math.Pow(2, _wave.header.bitsPerSample - 1);
+						_wave.channels[j][i4] = signedInteger / Math.Pow(2, _wave.header.bitsPerSample - 1);
 					}
 					else
 					{
 						// 8-bit data is unsigned with its midpoint at 128, so 0 maps to -1.0, 128
 						// to 0.0 and 255 to about 0.992.
-						_wave.channels[j][i4] = (signedInteger / (double)Math.Pow(2, _wave.header.bitsPerSample - 1)) - 1;
+						_wave.channels[j][i4] = (signedInteger / Math.Pow(2, _wave.header.bitsPerSample - 1)) - 1;
 					}
 				}
 				i4++;
