@@ -631,8 +631,7 @@ namespace fIRe
             double d = Math.Log10(logMaxValue / logMinValue) / Math.Log10(10.0);
             // Inverse of the log map: 50% over 20..20000 (d = 3) gives (10^1.5 - 1)/1000 * 19980 +
             // 20, roughly 632.
-            double linOut = (Math.Pow((10.0), Math.Pow(linIn, relScalePower) * d) - 1.0f) / (Math.Pow((10.0), d)) * (logMaxValue - logMinValue) + logMinValue;
-            return linOut;
+            return (Math.Pow((10.0), Math.Pow(linIn, relScalePower) * d) - 1.0f) / (Math.Pow((10.0), d)) * (logMaxValue - logMinValue) + logMinValue;
         }
 
         public static double linToLin(double linMinValue, double linMaxValue, double linPosition)

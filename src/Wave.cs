@@ -29,7 +29,7 @@ namespace fIRe
 
 			public override string ToString()
 			{
-				string returnValue =
+				return
 					"chunkID       : " + chunkID.ToString() + " \"" + charBytesToString(_chunkID) + "\"\n" +
 					"chunkSize     : " + chunkSize.ToString() + "\n" +
 					"format        : " + format.ToString() + " \"" + charBytesToString(_format) + "\"\n" +
@@ -43,7 +43,6 @@ namespace fIRe
 					"bitsPerSample : " + bitsPerSample.ToString() + "\n" +
 					"subchunk2ID   : " + subchunk2ID.ToString() + " \"" + charBytesToString(_subchunk2ID) + "\"\n" +
 					"subchunk2Size : " + subchunk2Size.ToString() + "\n";
-				return returnValue;
 			}
 
 			/// <summary>
@@ -124,10 +123,9 @@ namespace fIRe
 
 			public override string ToString()
 			{
-				string returnValue = 
+				return
 					"Audio length: " + audioLength.ToString("0 [Samples]") + ((double)audioLength / header.sampleRate).ToString(" 0.000 [seconds]") + "\n" +
 					"Header: \n    " + header.ToString().Replace("\n", "\n    ");
-				return returnValue;
 			}
 
 			/// <summary>
