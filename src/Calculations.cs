@@ -846,8 +846,8 @@ namespace fIRe
 
             // Running mean weights: on iteration n the old average counts (n-1)/n and the new
             // sample 1/n; for n = 1 the old average has weight 0, and n = 0 divides by zero.
-            double thatNumber = ((double)iterationNumber - 1.0) / (double)iterationNumber;
-            double thisNumber = 1.0 / (double)iterationNumber;
+            double oldAverageWeight = ((double)iterationNumber - 1.0) / (double)iterationNumber;
+            double newSampleWeight = 1.0 / (double)iterationNumber;
             TAudioSignal averageSignal = new TAudioSignal
             {
                 channelNumber = accumulatedAverage.channelNumber,
@@ -857,7 +857,7 @@ namespace fIRe
 
             for (int i = 0; i < accumulatedAverage.samples.Length; i++)
             {
-                averageSignal.samples[i] = accumulatedAverage.samples[i] * thatNumber + newSample.samples[i] * thisNumber;
+                averageSignal.samples[i] = accumulatedAverage.samples[i] * oldAverageWeight + newSample.samples[i] * newSampleWeight;
             }
 
             return averageSignal;
