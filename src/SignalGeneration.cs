@@ -33,16 +33,16 @@ namespace fIRe {
                 double phase = 0.0;
                 for (int i = 0; i < numSamples; i++) {
                     double t = i / sampleRate;
-                    double logTime;
+                    double logFrequency;
                     if (sweepStyle == SweepStyle.Logarithmic) {
-                        logTime = logStart + (logEnd - logStart) * t / lengthSeconds;
+                        logFrequency = logStart + (logEnd - logStart) * t / lengthSeconds;
                     } else {
                         // Pink style moves through log frequency with the square root of elapsed
                         // time, so it climbs fast at first and slowly near the end; halfway in
                         // time it is already about 71% of the way in log frequency.
-                        logTime = logStart + (logEnd - logStart) * Math.Sqrt((t / lengthSeconds));
+                        logFrequency = logStart + (logEnd - logStart) * Math.Sqrt((t / lengthSeconds));
                     }
-                    double freq = Math.Exp(logTime);
+                    double freq = Math.Exp(logFrequency);
                     // Phase is the running sum of freq, so freq is the frequency heard at t.
                     sig[i] = amplitude * Math.Sin(phase);
                     phase += pi2 * freq / sampleRate;
