@@ -67,10 +67,10 @@ namespace fIRe {
             var order = (int)Math.Ceiling(((1.0 * Math.Log10(sequenceLength) / Math.Log10(2.0))));
             var period = (int)Math.Pow(2.0, order);
             // The register starts all ones because an all-zero register would never change.
-            var initialRegister = new int[order];
+            var register = new int[order];
             var sequence = new int[period];
             for (int i = 0; i < order; i++) {
-                initialRegister[i] = 1;
+                register[i] = 1;
             }
             for (int i = 0; i < period; i++) {
                 sequence[i] = 0;
@@ -81,19 +81,19 @@ namespace fIRe {
                 // at least 2.
                 var z = 0;
                 foreach (var tap in mlsFeedbackTaps[order]) {
-                    z ^= initialRegister[tap];
+                    z ^= register[tap];
                 }
-                var temporary = initialRegister[0]; // al-gorithm has XOR reverse as well as rotate reverse
-                for (int j = 0; j < (initialRegister.Length - 1); j++) // bitshift right
+                var temporary = register[0]; // al-gorithm has XOR reverse as well as rotate reverse
+                for (int j = 0; j < (register.Length - 1); j++) // bitshift right
                 {
-                    initialRegister[j] = initialRegister[j + 1];
+                    register[j] = register[j + 1];
                 }
-                initialRegister[initialRegister.Length - 1] = temporary;
+                register[register.Length - 1] = temporary;
                 // This assignment overwrites the one just above, so the last cell always holds the
                 // feedback bit.
-                initialRegister[initialRegister.Length - 1] = z;
+                register[register.Length - 1] = z;
                 // Output values are 0 or 1 before scaling.
-                sequence[i] = initialRegister[0];
+                sequence[i] = register[0];
             }
 
             double mean = 0;
