@@ -434,7 +434,7 @@ namespace fIRe
 
             // Converts a latency in seconds into a frame count used as frames per buffer. Example:
             // 0.01 s at 48000 Hz gives 480 frames.
-            uint maxLatencyFrames = (uint)(Math.Min(inputDevice.MinOutputLatency, outputDevice.MinOutputLatency) * sampleRate);
+            uint minLatencyFrames = (uint)(Math.Min(inputDevice.MinOutputLatency, outputDevice.MinOutputLatency) * sampleRate);
 
             streamingBufferCallback = callback;
             _finishedCallback = finishedCallback;
@@ -491,7 +491,7 @@ namespace fIRe
             try
             {
                 error = PortAudio.Pa_OpenStream(out _playbackStreamPointer,
-                        ref inparam, ref outparam, sampleRate, maxLatencyFrames,
+                        ref inparam, ref outparam, sampleRate, minLatencyFrames,
                         PaStreamFlags.paClipOff,
                         _callbackDelegate, IntPtr.Zero);
 
