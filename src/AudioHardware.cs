@@ -311,7 +311,7 @@ namespace fIRe
 
             // The unmanaged copy is a snapshot taken once here; the callback reads the static
             // struct, not this memory.
-            _callbackDataPointer = Marshal.AllocHGlobal((int)Marshal.SizeOf(_testToneCallbackData));
+            _callbackDataPointer = Marshal.AllocHGlobal(Marshal.SizeOf(_testToneCallbackData));
             Marshal.StructureToPtr(_testToneCallbackData, _callbackDataPointer, false);
 
             PaStreamParameters? inparam = null;
@@ -434,7 +434,7 @@ namespace fIRe
 
             // Converts a latency in seconds into a frame count used as frames per buffer. Example:
             // 0.01 s at 48000 Hz gives 480 frames.
-            uint maxLatencyFrames = (uint)(Math.Min(inputDevice.MinOutputLatency, outputDevice.MinOutputLatency) * sampleRate);
+            uint minLatencyFrames = (uint)(Math.Min(inputDevice.MinOutputLatency, outputDevice.MinOutputLatency) * sampleRate);
 
             streamingBufferCallback = callback;
             _finishedCallback = finishedCallback;
@@ -491,7 +491,7 @@ namespace fIRe
             try
             {
                 error = PortAudio.Pa_OpenStream(out _playbackStreamPointer,
-                        ref inparam, ref outparam, sampleRate, maxLatencyFrames,
+                        ref inparam, ref outparam, sampleRate, minLatencyFrames,
                         PaStreamFlags.paClipOff,
                         _callbackDelegate, IntPtr.Zero);
 
@@ -712,7 +712,7 @@ namespace fIRe
             // statically allocate the unmanaged callback structure
             if (_playbackCallbackDataPointer == IntPtr.Zero)
             {
-                _playbackCallbackDataPointer = Marshal.AllocHGlobal((int)Marshal.SizeOf(_playbackCallbackData));
+                _playbackCallbackDataPointer = Marshal.AllocHGlobal(Marshal.SizeOf(_playbackCallbackData));
                 Marshal.StructureToPtr(_playbackCallbackData, _playbackCallbackDataPointer, false);
             }
 

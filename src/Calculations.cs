@@ -120,7 +120,7 @@ namespace fIRe
                 // The 1e-10 floor keeps Log10 finite for zero-magnitude bins, giving -200 dB
                 // instead of negative infinity.
                 response.module[i / 2] = 20.0 * Math.Log10(Math.Sqrt(inputBuffer[i] * inputBuffer[i] + inputBuffer[i + 1] * inputBuffer[i + 1]) + Math.Pow(10.0, -10.0)); //in dB
-                response.phase[i / 2] = Math.Atan2((double)inputBuffer[i + 1], inputBuffer[i]);
+                response.phase[i / 2] = Math.Atan2(inputBuffer[i + 1], inputBuffer[i]);
             }
             if (unwrapPhase)
             {
@@ -168,8 +168,8 @@ namespace fIRe
                         numberOfPoints = refMaxSmoothingPoints;
                     }
 
-                    int lowLimit = i - (int)numberOfPoints / 2 >= 0 ? i - (int)numberOfPoints / 2 : 0;
-                    int highLimit = i + (int)numberOfPoints / 2 < response.module.Length ? i + (int)numberOfPoints / 2 : response.module.Length - 1;
+                    int lowLimit = i - numberOfPoints / 2 >= 0 ? i - numberOfPoints / 2 : 0;
+                    int highLimit = i + numberOfPoints / 2 < response.module.Length ? i + numberOfPoints / 2 : response.module.Length - 1;
                     // The window is clipped at both array ends and the divisor recomputed, so edge
                     // bins average only the points that exist.
                     numberOfPoints = highLimit - lowLimit + 1;
@@ -631,8 +631,7 @@ namespace fIRe
             double d = Math.Log10(logMaxValue / logMinValue) / Math.Log10(10.0);
             // Inverse of the log map: 50% over 20..20000 (d = 3) gives (10^1.5 - 1)/1000 * 19980 +
             // 20, roughly 632.
-            double linOut = (Math.Pow((10.0), Math.Pow(linIn, relScalePower) * d) - 1.0f) / (Math.Pow((10.0), d)) * (logMaxValue - logMinValue) + logMinValue;
-            return linOut;
+            return (Math.Pow((10.0), Math.Pow(linIn, relScalePower) * d) - 1.0f) / (Math.Pow((10.0), d)) * (logMaxValue - logMinValue) + logMinValue;
         }
 
         public static double linToLin(double linMinValue, double linMaxValue, double linPosition)
@@ -847,8 +846,8 @@ namespace fIRe
 
             // Running mean weights: on iteration n the old average counts (n-1)/n and the new
             // sample 1/n; for n = 1 the old average has weight 0, and n = 0 divides by zero.
-            double thatNumber = ((double)iterationNumber - 1.0) / (double)iterationNumber;
-            double thisNumber = 1.0 / (double)iterationNumber;
+            double oldAverageWeight = ((double)iterationNumber - 1.0) / (double)iterationNumber;
+            double newSampleWeight = 1.0 / (double)iterationNumber;
             TAudioSignal averageSignal = new TAudioSignal
             {
                 channelNumber = accumulatedAverage.channelNumber,
@@ -858,7 +857,7 @@ namespace fIRe
 
             for (int i = 0; i < accumulatedAverage.samples.Length; i++)
             {
-                averageSignal.samples[i] = accumulatedAverage.samples[i] * thatNumber + newSample.samples[i] * thisNumber;
+                averageSignal.samples[i] = accumulatedAverage.samples[i] * oldAverageWeight + newSample.samples[i] * newSampleWeight;
             }
 
             return averageSignal;

@@ -29,7 +29,7 @@ namespace fIRe
 
 			public override string ToString()
 			{
-				string returnValue =
+				return
 					"chunkID       : " + chunkID.ToString() + " \"" + charBytesToString(_chunkID) + "\"\n" +
 					"chunkSize     : " + chunkSize.ToString() + "\n" +
 					"format        : " + format.ToString() + " \"" + charBytesToString(_format) + "\"\n" +
@@ -43,7 +43,6 @@ namespace fIRe
 					"bitsPerSample : " + bitsPerSample.ToString() + "\n" +
 					"subchunk2ID   : " + subchunk2ID.ToString() + " \"" + charBytesToString(_subchunk2ID) + "\"\n" +
 					"subchunk2Size : " + subchunk2Size.ToString() + "\n";
-				return returnValue;
 			}
 
 			/// <summary>
@@ -124,10 +123,9 @@ namespace fIRe
 
 			public override string ToString()
 			{
-				string returnValue = 
+				return
 					"Audio length: " + audioLength.ToString("0 [Samples]") + ((double)audioLength / header.sampleRate).ToString(" 0.000 [seconds]") + "\n" +
 					"Header: \n    " + header.ToString().Replace("\n", "\n    ");
-				return returnValue;
 			}
 
 			/// <summary>
@@ -653,13 +651,13 @@ namespace fIRe
 						// subtracting 2^bits when the top bit is set. For example, 0xFFFF at 16
 						// bits becomes -1.
 						if (signedInteger >= (long)Math.Pow(2, _wave.header.bitsPerSample - 1)) { signedInteger = signedInteger - (long)Math.Pow(2, _wave.header.bitsPerSample); }
-						_wave.channels[j][i4] = signedInteger / (double)Math.Pow(2, _wave.header.bitsPerSample - 1);
+						_wave.channels[j][i4] = signedInteger / Math.Pow(2, _wave.header.bitsPerSample - 1);
 					}
 					else
 					{
 						// 8-bit data is unsigned with its midpoint at 128, so 0 maps to -1.0, 128
 						// to 0.0 and 255 to about 0.992.
-						_wave.channels[j][i4] = (signedInteger / (double)Math.Pow(2, _wave.header.bitsPerSample - 1)) - 1;
+						_wave.channels[j][i4] = (signedInteger / Math.Pow(2, _wave.header.bitsPerSample - 1)) - 1;
 					}
 				}
 				i4++;
