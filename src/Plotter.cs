@@ -360,7 +360,7 @@ namespace fIRe
             int i;
             float horizontalLineSpacing;
             float verticalLineSpacing;
-            using (var blackPen = new Pen((_darkMode ? _gridColorDark : _gridColorClear), _gridLinesWidth))
+            using (var gridPen = new Pen((_darkMode ? _gridColorDark : _gridColorClear), _gridLinesWidth))
             {
 
                 // Spacing equals (axisRight − axisLeft)/count. With a 1000 px width, margins 10%
@@ -377,7 +377,7 @@ namespace fIRe
 
                     if (linePosition <= axisRight)
                     {
-                        graph.DrawLine(blackPen, linePosition,
+                        graph.DrawLine(gridPen, linePosition,
                             axisBottom + horizontalMargin, linePosition, axisTop);
 
                         // Keeps the rightmost drawn line as the right end of the axis for
@@ -404,7 +404,7 @@ namespace fIRe
 
                     if (linePosition >= axisTop)
                     {
-                        graph.DrawLine(blackPen, axisLeft - verticalMargin, linePosition, axisRight, linePosition);
+                        graph.DrawLine(gridPen, axisLeft - verticalMargin, linePosition, axisRight, linePosition);
                         // Keeps the topmost drawn line as the top end of the axis for
                         // mapPixelCoordinatesToAxes.
                         _lastVerticalLinePosition = linePosition;
