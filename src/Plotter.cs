@@ -1170,7 +1170,7 @@ namespace fIRe
                         // Color handling
                         using (var pen = new Pen(colors == null || colors.Count == 0 ? Plotter.ColorPalette[i] : colors[i % colors.Count], curveThickness))
                         {
-                            var limits = _drawSingleCurve(canvasWidth, canvasHeight, graph, pen, xValueSeries, yValues[i], useSplineInterpolation);
+                            _drawSingleCurve(canvasWidth, canvasHeight, graph, pen, xValueSeries, yValues[i], useSplineInterpolation);
                         }
 
                         // Auto-zoom is updated even for series that drew nothing because they were
