@@ -447,7 +447,7 @@ namespace fIRe
                         float pixel_progess = (float)i / (float)_horizontalLinesCount * 1;
                         // Log tick: fraction p of the width maps to start + (10^(p·n) − 1)/10^n ·
                         // (end − start), n = decades. With 10..40000 Hz, n ≈ 3.6; p = 0 gives 10
-                        // and p = 1 gives 40000, so both edges land exactly on the limits.
+                        // and p = 1 gives end − (end − start)/10^n, about 39990, just under the limit.
                         tick = ((float)Math.Pow(10, pixel_progess * xAx_total_orders) - 1) / (float)Math.Pow(10, xAx_total_orders) * (xAxisEnd - xAxisStart) + xAxisStart;
                     }
                     else
